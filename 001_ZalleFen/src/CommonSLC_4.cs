@@ -1,0 +1,346 @@
+using System;
+using System.Linq;
+using System.Text;
+using HslCommunication.ModBus;
+using HslCommunication;
+
+namespace ZalleFen
+{
+    /// <summary>
+    /// Driver for the four-channel SLC model. It uses the same addresses as the two-channel model,
+    /// but each block is twice as long.
+    /// </summary>
+    class CommonSLC_4 : CommonBase
+    {
+        public CommonSLC_4(int nType):base(nType)
+        {
+            byStructData = new byte[1024];
+            easyModbusClient = new easymodbus(nType);
+        }
+
+        public override bool Open()
+        {
+            return easyModbusClient.Open(strIP, iPort, iStationId);
+        }
+        public override void Close()
+        {
+            if (easyModbusClient != null)
+            {
+                easyModbusClient.Close();
+            }
+        }
+        public override bool Start(bool bStart)
+        {
+            bool bRet = false;
+            bool[] bValue = { true };
+            if (bStart == true)
+            {
+                // Start pulses coil 0x00D2 and stop pulses coil 0x00D3. Both are driven by writing
+                // true.
+                bRet = easyModbusClient.WriteCoil(0x00D2, bValue);
+            }
+            else
+            {
+                bRet = easyModbusClient.WriteCoil(0x00D3, bValue);
+            }
+            return bRet;
+        }
+        /// <summary>
+        /// Must be polled with the struct returned by the previous call, because edge detection
+        /// compares against its iWorkStatus. Always returns 1.
+        /// </summary>
+        public override int GetTestInfo(ref TEST_PARAM testInfo)
+        {
+            // All four record flags are cleared together once channel 0 has reported, so a flag
+            // lasts one poll.
+            if (testInfo.chTest[0].iRecordFlag == 1)
+            {
+                testInfo.chTest[0].iRecordFlag = 0;
+                testInfo.chTest[1].iRecordFlag = 0;
+                testInfo.chTest[2].iRecordFlag = 0;
+                testInfo.chTest[3].iRecordFlag = 0;
+            }
+            //单位数据获取
+            int[] getData = easyModbusClient.ReadRegister(0x000B, 2, byStructData);
+            if (getData != null && getData.Length > 0)
+            {
+                testInfo.iPressureUnit = (short)getData[0];
+                testInfo.iLeakUnit = (short)getData[1];
+            }
+            //测试压力数据获取
+            getData = easyModbusClient.ReadRegister(0x00B4, 8, byStructData);
+            if (getData != null && getData.Length > 0)
+            {
+                testInfo.chTest[0].fTestPressure = TwoUInt16ToFloat((ushort)getData[1], (ushort)getData[0]);
+                testInfo.chTest[1].fTestPressure = TwoUInt16ToFloat((ushort)getData[3], (ushort)getData[2]);
+                testInfo.chTest[2].fTestPressure = TwoUInt16ToFloat((ushort)getData[5], (ushort)getData[4]);
+                testInfo.chTest[3].fTestPressure = TwoUInt16ToFloat((ushort)getData[7], (ushort)getData[6]);
+            }
+            //测试泄漏量数据获取
+            getData = easyModbusClient.ReadRegister(0x00BE, 8, byStructData);
+            if (getData != null && getData.Length > 0)
+            {
+                testInfo.chTest[0].fLeakAmount = TwoUInt16ToFloat((ushort)getData[1], (ushort)getData[0]);
+                testInfo.chTest[1].fLeakAmount = TwoUInt16ToFloat((ushort)getData[3], (ushort)getData[2]);
+                testInfo.chTest[2].fLeakAmount = TwoUInt16ToFloat((ushort)getData[5], (ushort)getData[4]);
+                testInfo.chTest[3].fLeakAmount = TwoUInt16ToFloat((ushort)getData[7], (ushort)getData[6]);
+            }
+            //测试压差数据获取
+            getData = easyModbusClient.ReadRegister(0x00AA, 8, byStructData);
+            if (getData != null && getData.Length > 0)
+            {
+                testInfo.chTest[0].fTestDiffPressure = TwoUInt16ToFloat((ushort)getData[1], (ushort)getData[0]);
+                testInfo.chTest[1].fTestDiffPressure = TwoUInt16ToFloat((ushort)getData[3], (ushort)getData[2]);
+                testInfo.chTest[2].fTestDiffPressure = TwoUInt16ToFloat((ushort)getData[5], (ushort)getData[4]);
+                testInfo.chTest[3].fTestDiffPressure = TwoUInt16ToFloat((ushort)getData[7], (ushort)getData[6]);
+            }
+            //工作状态
+            bool[] bData = easyModbusClient.ReadCoil(0x00D4, 1);
+            // Four OK coils from 0x003C and four NG coils from 0x0040, one per channel.
+            bool[] okData = easyModbusClient.ReadCoil(0x003C, 4);
+            bool[] ngData = easyModbusClient.ReadCoil(0x0040, 4);
+            if (bData != null && bData.Length > 0)
+            {
+                // A channel is flagged for recording only when the previous poll saw running, this
+                // poll sees stopped, and the channel shows OK or NG. This must come before
+                // iWorkStatus is updated below.
+                for (int i = 0; i < 4; i++)
+                {
+                    if (bData[0] == false)
+                    {
+                        if (okData[i] == true || ngData[i] == true)
+                        {
+                            if (testInfo.iWorkStatus == 1)
+                            {
+                                testInfo.chTest[i].iRecordFlag = 1;
+                                testInfo.fProgressValue = 100;
+                            }
+                        }
+                    }
+                }
+                if (bData[0])
+                {
+                    if (testInfo.iWorkStatus == 0)
+                    {
+                        testInfo.fProgressValue = 0;
+                    }
+                    testInfo.fProgressValue += 0.1f;
+                }
+                else
+                {
+                    testInfo.fProgressValue = 0;
+                }
+                // Kept for the next poll's transition check.
+                testInfo.iWorkStatus = (short)(bData[0] ? 1 : 0);
+                
+                for (int i = 0; i < 4; i++)
+                {
+                    // OK wins over NG. 1 means OK, 2 means NG and 0 means no result.
+                    if (okData[i])
+                    {
+                        testInfo.chTest[i].ResultFlag = 1;
+                    }
+                    else if (ngData[i])
+                    {
+                        testInfo.chTest[i].ResultFlag = 2;
+                    }
+                    else
+                    {
+                        testInfo.chTest[i].ResultFlag = 0;
+                    }
+                }
+            }
+            // Clamped to at most 100 and cut to a whole number.
+            testInfo.fProgressValue = (short)Math.Min(100, (int)testInfo.fProgressValue);
+            return 1;
+        }
+        /// <summary>
+        /// Reads 21 registers from 6: five times in tenths, two units, then seven two-register
+        /// floats.
+        /// </summary>
+        public override int GetConfigInfo(ref CONFIG_PARAM configInfo)
+        {
+            int[] getData = easyModbusClient.ReadRegister(0x0006, 21, byStructData);
+            if (getData != null && getData.Length > 0)
+            {
+                // Integer division drops tenths, so 25 reads as 2.
+                configInfo.inflationTime = getData[0] / 10;
+                configInfo.balanceTime = getData[1] / 10;
+                configInfo.testTime1 = getData[2] / 10;
+                configInfo.exhaustTime = getData[3] / 10;
+                configInfo.delayTime1 = getData[4] / 10;
+                configInfo.pressureUnit = getData[5];
+                configInfo.leakageUnit = getData[6];
+                configInfo.fEquivalentVolume = TwoUInt16ToFloat((ushort)getData[8], (ushort)getData[7]);
+                configInfo.pressureUpperLimit = TwoUInt16ToFloat((ushort)getData[10], (ushort)getData[9]);
+                configInfo.pressureLowerLimit = TwoUInt16ToFloat((ushort)getData[12], (ushort)getData[11]);
+                configInfo.balanceUpperLimit = TwoUInt16ToFloat((ushort)getData[14], (ushort)getData[13]);
+                configInfo.balanceLowerLimit = TwoUInt16ToFloat((ushort)getData[16], (ushort)getData[15]);
+                configInfo.leakageUpperLimit = TwoUInt16ToFloat((ushort)getData[18], (ushort)getData[17]);
+                configInfo.leakageLowerLimit = TwoUInt16ToFloat((ushort)getData[20], (ushort)getData[19]);
+                return getData.Length;
+            }
+            return 0;
+        }
+        /// <summary>
+        /// Writes the same 21-register layout back to register 6.
+        /// </summary>
+        public override bool SetConfigInfo(ref CONFIG_PARAM configInfo)
+        {
+            int[] writeData = new int[21];
+            // The cast to int before the multiply drops fractions: 2.7 is written as 20.
+            writeData[0] = (int)configInfo.inflationTime * 10;
+            writeData[1] = (int)configInfo.balanceTime * 10;
+            writeData[2] = (int)configInfo.testTime1 * 10;
+            writeData[3] = (int)configInfo.exhaustTime * 10;
+            writeData[4] = (int)configInfo.delayTime1 * 10;
+            writeData[5] = configInfo.pressureUnit;
+            writeData[6] = configInfo.leakageUnit;
+            byte[] byData = BitConverter.GetBytes(configInfo.fEquivalentVolume);
+            // The low half of the float's bytes goes in the first register, mirroring the swapped
+            // read order.
+            writeData[7] = BitConverter.ToUInt16(byData, 0);
+            writeData[8] = BitConverter.ToUInt16(byData, 2);
+            byData =BitConverter.GetBytes(configInfo.pressureUpperLimit);
+            writeData[9] = BitConverter.ToUInt16(byData, 0);
+            writeData[10] = BitConverter.ToUInt16(byData, 2);
+            byData = BitConverter.GetBytes(configInfo.pressureLowerLimit);
+            writeData[11] = BitConverter.ToUInt16(byData, 0);
+            writeData[12] = BitConverter.ToUInt16(byData, 2);
+            byData = BitConverter.GetBytes(configInfo.balanceUpperLimit);
+            writeData[13] = BitConverter.ToUInt16(byData, 0);
+            writeData[14] = BitConverter.ToUInt16(byData, 2);
+            byData = BitConverter.GetBytes(configInfo.balanceLowerLimit);
+            writeData[15] = BitConverter.ToUInt16(byData, 0);
+            writeData[16] = BitConverter.ToUInt16(byData, 2);
+            byData = BitConverter.GetBytes(configInfo.leakageUpperLimit);
+            writeData[17] = BitConverter.ToUInt16(byData, 0);
+            writeData[18] = BitConverter.ToUInt16(byData, 2);
+            byData = BitConverter.GetBytes(configInfo.leakageLowerLimit);
+            writeData[19] = BitConverter.ToUInt16(byData, 0);
+            writeData[20] = BitConverter.ToUInt16(byData, 2);
+            bool bRet = easyModbusClient.WriteRegister(6, writeData);
+            return bRet;
+        }
+        /// <summary>
+        /// Returns -1 when the read fails.
+        /// </summary>
+        public override int GetGroupId()
+        {
+            int id = -1;
+            int[] getData = easyModbusClient.ReadRegister(0x025B, 1, byStructData);
+            if (getData != null && getData.Length > 0)
+            {
+                return getData[0];
+            }
+            return id;
+        }
+        public override bool SetGroupId(int iId)
+        {
+            int[] setId = new int[1];
+            setId[0] = iId;
+            bool bRet = easyModbusClient.WriteRegister(0x025B, setId);
+            return bRet;
+        }
+        /// <summary>
+        /// Four coils from 0x01F5 are read. Index 0 is the raster and index 2 is the volume test.
+        /// Failed reads leave fields unchanged. Always returns 1.
+        /// </summary>
+        public override int GetFunction(ref FUNCTION_PARAM functionInfo)
+        {
+            bool[] bRaster = easyModbusClient.ReadCoil(0x01F5, 4);
+            if(bRaster != null && bRaster.Length > 0)
+            {
+                functionInfo.iRaster = (short)(bRaster[0]?1:0);
+                functionInfo.iVolumeTest = (short)(bRaster[2]?1:0);
+            }
+            bRaster = easyModbusClient.ReadCoil(0x0208, 1);
+            if(bRaster != null && bRaster.Length >= 1)
+            {
+                functionInfo.iStartMode = (short)(bRaster[0]?1:0);
+            }
+            int[] bPressureMode = easyModbusClient.ReadRegister(0x02E0, 1, byStructData);
+            if (bRaster != null && bRaster.Length >= 1)
+            {
+                functionInfo.iPressureMode = (short)(bRaster[0] ? 1 : 0);
+            }
+            bPressureMode = easyModbusClient.ReadRegister(0x012A, 1, byStructData);
+            if(bPressureMode != null && bPressureMode.Length > 0)
+            {
+                functionInfo.iModbusSlaveId = (short)bPressureMode[0];
+            }
+            return 1;
+        }
+        /// <summary>
+        /// Only the result of the final slave-id write is returned, so the earlier coil and
+        /// register writes are not checked.
+        /// </summary>
+        public override bool SetFunction(ref FUNCTION_PARAM functionInfo)
+        {
+            bool[] bRaster = new bool[1];
+            bRaster[0] = functionInfo.iRaster == 1 ? true : false;
+            easyModbusClient.WriteCoil(0x01F5, bRaster);
+            bRaster[0] = functionInfo.iStartMode == 1 ? true : false;
+            easyModbusClient.WriteCoil(0x0208, bRaster);
+            bRaster[0] = functionInfo.iVolumeTest == 1 ? true : false;
+            easyModbusClient.WriteCoil(0x01F7, bRaster);
+            int[] bPressureMode = new int[1];
+            bPressureMode[0] = functionInfo.iPressureMode;
+            easyModbusClient.WriteRegister(0x02E0, bPressureMode);
+            
+            bPressureMode[0] = functionInfo.iModbusSlaveId;
+            bool bRet = easyModbusClient.WriteRegister(0x012A, bPressureMode);
+            return bRet;
+        }
+        /// <summary>
+        /// Reads two coils from 0x0211 and returns null if fewer come back.
+        /// </summary>
+        public override bool[] GetChannel()
+        {
+            bool[] bValue = easyModbusClient.ReadCoil(0x0211, 2);
+            if (bValue != null && bValue.Length >= 2)
+            {
+                return bValue;
+            }
+            return null;
+        }
+        public override bool SetChannel(bool[] bChannel)
+        {
+            return easyModbusClient.WriteCoil(0x0211, bChannel);
+        }
+        /// <summary>
+        /// The coil values are discarded, and the method always returns 1.
+        /// </summary>
+        public override int getCoil(int nType, int nValue)
+        {
+            easyModbusClient.ReadCoil(nType, nValue);
+            return 1;
+        }
+        public override int setCoil(int nType, bool[] bValue)
+        {
+            bool bRet = easyModbusClient.WriteCoil(nType, bValue);
+            if (bRet == false)
+            {
+                return 0;
+            }
+            return 1;
+        }
+        /// <summary>
+        /// nLen is in bytes and is halved to a register count.
+        /// </summary>
+        public override int getRegister(int nType, int nLen)
+        {
+            int[] getData = easyModbusClient.ReadRegister(nType, nLen / 2, byStructData);
+            if (getData != null)
+            {
+                return getData.Length;
+            }
+            return 0;
+        }
+        public override bool setRegister(int nType, int nLen, byte[] byData)
+        {
+            bool bRet = easyModbusClient.WriteRegister(nType, byData, nLen);
+            return bRet;
+        }
+    }
+}

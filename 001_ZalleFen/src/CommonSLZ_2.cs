@@ -1,0 +1,374 @@
+using System;
+using System.Linq;
+using HslCommunication.ModBus;
+using EasyModbus;
+
+///气密型2通道处理
+///
+namespace ZalleFen
+{
+    /// <summary>
+    /// Driver for the two-channel tester. It uses the same addresses as the single-channel version,
+    /// but pressure and leak values are two floats each, and the result coils are two wide, one per
+    /// channel.
+    /// </summary>
+    class CommonSLZ_2 : CommonBase
+    {
+        private float delayTime1 = 0;//预延时
+
+        private float delayTime2 = 0;//补气延时
+
+        private float inflationTime = 0;//充气时间
+        private float balanceTime = 0;//平衡时间
+        private float testTime = 0; //泄漏时间
+        private float exhaustTime = 0;//排气时间
+
+        /// <summary>
+        /// This is the sum of the inflation, balance and test raw register values, and it is the
+        /// denominator for progress. The exhaust and delay times are not included.
+        /// </summary>
+        private float totalTime = 0;//总时间
+
+        /// <summary>
+        /// curTime is refreshed on every poll. startTime is set only when the running coil is first
+        /// seen on, so the difference is the time since start in milliseconds.
+        /// </summary>
+        private long curTime = 0;
+        private long startTime = 0;
+        public CommonSLZ_2(int nType) : base(nType)
+        {
+            byStructData = new byte[1024];
+            easyModbusClient = new easymodbus(nType);
+        }
+        public override bool Open()
+        {
+            return easyModbusClient.Open(strIP, iPort, iStationId);
+        }
+
+        public override void Close()
+        {
+            if (easyModbusClient != null)
+            {
+                easyModbusClient.Close();
+            }
+        }
+        public override bool Start(bool bStart)
+        {
+            bool ret = false;
+            bool[] valu = new bool[1] { true };
+            if (bStart)
+            {
+                ret = easyModbusClient.WriteCoil(208, valu);
+            }
+            else
+            {
+                ret = easyModbusClient.WriteCoil(209, valu);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// The six timing registers are read on every poll so that totalTime tracks settings
+        /// changed on the device. If the read fails, the previous totals are kept.
+        /// </summary>
+        private bool GetTestTime()
+        {
+            int[] IDList = easyModbusClient.ReadRegister(6, 6, byStructData);
+            if (IDList != null && IDList.Length != 0)
+            {
+                // These keep the raw register values, without the division by 10 that
+                // GetConfigInfo applies.
+                inflationTime = IDList[0];
+                balanceTime = IDList[1];
+                testTime = IDList[2];
+                exhaustTime = IDList[3];
+                delayTime1 = IDList[4];
+                delayTime2 = IDList[5];
+
+                totalTime = inflationTime + balanceTime + testTime ;
+            }
+            
+            // The timestamp is taken even when the read fails, so progress keeps advancing against
+            // the old totalTime.
+            curTime = DateTimeOffset.UtcNow.ToUniversalTime().ToUnixTimeMilliseconds();
+            return true;
+        } 
+
+        public override int GetTestInfo(ref TEST_PARAM testInfo)
+        {
+            GetTestTime();
+            int[] IDList = easyModbusClient.ReadRegister(15, 1, byStructData);
+            if (IDList != null && IDList.Length != 0)
+            {
+                testInfo.iPressureUnit = (short)IDList[0];
+            }
+            IDList = easyModbusClient.ReadRegister(26, 1, byStructData);
+            if (IDList != null && IDList.Length != 0)
+            {
+                testInfo.iLeakUnit = (short)IDList[0];
+            }
+            // Four registers hold two floats, channel 0 then channel 1, each with its low word
+            // first.
+            IDList = easyModbusClient.ReadRegister(78, 4, byStructData);
+            if (IDList != null && IDList.Length != 0)
+            {
+                testInfo.chTest[0].fTestPressure = TwoUInt16ToFloat((ushort)IDList[1], (ushort)IDList[0]);
+                testInfo.chTest[1].fTestPressure = TwoUInt16ToFloat((ushort)IDList[3], (ushort)IDList[2]);
+            }
+            IDList = easyModbusClient.ReadRegister(292, 4, byStructData);
+            if (IDList != null && IDList.Length != 0)
+            {
+                testInfo.chTest[0].fLeakAmount = TwoUInt16ToFloat((ushort)IDList[1], (ushort)IDList[0]);
+                testInfo.chTest[1].fLeakAmount = TwoUInt16ToFloat((ushort)IDList[3], (ushort)IDList[2]);
+            }
+            bool[] outputs = easyModbusClient.ReadCoil(210, 1);
+            // Two coils per channel: 158/159 are the first result per channel and 174/175 the
+            // second. They are indexed without a null check.
+            bool[] outputs1 = easyModbusClient.ReadCoil(158, 2);
+            bool[] outputs2 = easyModbusClient.ReadCoil(174, 2);
+            if (outputs != null && outputs.Length != 0)
+            {
+                // Unlike the single-channel version, this method does not clear the record flag
+                // here. Once set, it stays set until the caller clears it.
+                for (int i = 0; i < 2; i++)
+                {
+                    // Both channels are checked against the same running coil. Either channel
+                    // finishing sets progress to 100.
+                    if (!outputs[0])
+                    {
+                        if (outputs1[i] || outputs2[i])
+                        {
+                            if (testInfo.iWorkStatus == 1)
+                            {
+                                testInfo.chTest[i].iRecordFlag = 1;
+                                testInfo.fProgressValue = 100;
+                            }
+                        }
+                    }
+
+                }
+                if (outputs[0])
+                {
+                    if (testInfo.iWorkStatus == 0)
+                    {
+                        // The start time is latched only on the transition from idle to running.
+                        startTime = DateTimeOffset.UtcNow.ToUniversalTime().ToUnixTimeMilliseconds();
+                    }
+                    // This divides milliseconds by the summed raw timing values. For example, 5000
+                    // ms over a total of 50 gives 100. If all three times read 0, the float
+                    // division gives infinity or NaN before the clamp below.
+                    testInfo.fProgressValue = (curTime - startTime)/totalTime;
+                }
+                else
+                {
+                    testInfo.fProgressValue = 0;
+                }
+                // The status must be written after the transition checks above, which use the
+                // previous poll's value.
+                testInfo.iWorkStatus = (short)(outputs[0] ? 1 : 0);
+                for (int i = 0; i < 2; i++)
+                {
+                    if (outputs1[i])
+                    {
+                        testInfo.chTest[i].ResultFlag = 1;
+                    }
+                    else if (outputs2[i])
+                    {
+                        testInfo.chTest[i].ResultFlag = 2;
+                    }
+                    else
+                    {
+                        testInfo.chTest[i].ResultFlag = 0;
+                    }
+                }
+            }
+
+            // The value is clamped to 100 and truncated to a whole number.
+            testInfo.fProgressValue = (short)Math.Min(100, (int)testInfo.fProgressValue);
+
+            return 1;
+        }
+
+        public override int GetConfigInfo(ref CONFIG_PARAM configInfo)
+        {
+            // The register block layout is the same as in CommonSLZ_1. The times are divided by 10
+            // with integer division.
+            int[] IDList = easyModbusClient.ReadRegister(6, 23, byStructData);
+            if (IDList != null && IDList.Length != 0)
+            {
+                configInfo.inflationTime = IDList[0] / 10;
+                configInfo.balanceTime = IDList[1] / 10;
+                configInfo.testTime1 = IDList[2] / 10;
+                configInfo.exhaustTime = IDList[3] / 10;
+                configInfo.delayTime1 = IDList[4] / 10;
+                configInfo.delayTime2 = IDList[5] / 10;
+                configInfo.leakageUpperLimit = TwoUInt16ToFloat((ushort)IDList[7], (ushort)IDList[6]);
+                configInfo.bypassTime = IDList[8] / 10;
+                configInfo.pressureUnit = IDList[9];
+                configInfo.pressureUpperLimit = TwoUInt16ToFloat((ushort)IDList[11], (ushort)IDList[10]);
+                configInfo.pressureLowerLimit = TwoUInt16ToFloat((ushort)IDList[13], (ushort)IDList[12]);
+                configInfo.balanceUpperLimit = TwoUInt16ToFloat((ushort)IDList[15], (ushort)IDList[14]);
+                configInfo.balanceLowerLimit = TwoUInt16ToFloat((ushort)IDList[17], (ushort)IDList[16]);
+                configInfo.leakageLowerLimit = TwoUInt16ToFloat((ushort)IDList[19], (ushort)IDList[18]);
+                configInfo.leakageUnit = IDList[20];
+                configInfo.fEquivalentVolume = TwoUInt16ToFloat((ushort)IDList[22], (ushort)IDList[21]);
+                return IDList.Length;
+            }
+            else
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// This uses the same truncate-then-multiply encoding as CommonSLZ_1, so fractional seconds
+        /// are lost on write.
+        /// </summary>
+        public override bool SetConfigInfo(ref CONFIG_PARAM configInfo)
+        {
+            int[] IDList = new int[23];
+            IDList[0] = (int)configInfo.inflationTime * 10;
+            IDList[1] = (int)configInfo.balanceTime * 10;
+            IDList[2] = (int)configInfo.testTime1 * 10;
+            IDList[3] = (int)configInfo.exhaustTime * 10;
+            IDList[4] = (int)configInfo.delayTime1 * 10;
+            IDList[5] = (int)configInfo.delayTime2 * 10;
+            Byte[] data1 = BitConverter.GetBytes(configInfo.leakageUpperLimit);
+            IDList[6] = BitConverter.ToUInt16(data1, 0);
+            IDList[7] = BitConverter.ToUInt16(data1, 2);
+            IDList[8] = (int)configInfo.bypassTime * 10;
+            IDList[9] = configInfo.pressureUnit;
+            data1 = BitConverter.GetBytes(configInfo.pressureUpperLimit);
+            IDList[10] = BitConverter.ToUInt16(data1, 0);
+            IDList[11] = BitConverter.ToUInt16(data1, 2);
+            data1 = BitConverter.GetBytes(configInfo.pressureLowerLimit);
+            IDList[12] = BitConverter.ToUInt16(data1, 0);
+            IDList[13] = BitConverter.ToUInt16(data1, 2);
+            data1 = BitConverter.GetBytes(configInfo.balanceUpperLimit);
+            IDList[14] = BitConverter.ToUInt16(data1, 0);
+            IDList[15] = BitConverter.ToUInt16(data1, 2);
+            data1 = BitConverter.GetBytes(configInfo.balanceLowerLimit);
+            IDList[16] = BitConverter.ToUInt16(data1, 0);
+            IDList[17] = BitConverter.ToUInt16(data1, 2);
+            data1 = BitConverter.GetBytes(configInfo.leakageLowerLimit);
+            IDList[18] = BitConverter.ToUInt16(data1, 0);
+            IDList[19] = BitConverter.ToUInt16(data1, 2);
+            IDList[20] = configInfo.leakageUnit;
+            data1 = BitConverter.GetBytes(configInfo.fEquivalentVolume);
+            IDList[21] = BitConverter.ToUInt16(data1, 0);
+            IDList[22] = BitConverter.ToUInt16(data1, 2);
+            return easyModbusClient.WriteRegister(6, IDList);
+        }
+        public override int GetGroupId()
+        {
+            int[] IDList = easyModbusClient.ReadRegister(603, 1, byStructData);
+            if (IDList != null && IDList.Length != 0)
+            {
+                return IDList[0];
+            }
+            return -1;
+        }
+        public override bool SetGroupId(int iId)
+        {
+            int[] IDList = new int[1] { iId };
+            return easyModbusClient.WriteRegister(603, IDList);
+        }
+
+        public override int GetFunction(ref FUNCTION_PARAM functionInfo)
+        {
+            bool[] IDList = easyModbusClient.ReadCoil(502, 1);
+            if (IDList != null && IDList.Length != 0)
+            {
+                functionInfo.iRaster = (short)(IDList[0] ? 1 : 0);
+            }
+            IDList = easyModbusClient.ReadCoil(519, 1);
+            if (IDList != null && IDList.Length >= 1)
+            {
+                functionInfo.iStartMode = (short)(IDList[0] ? 1 : 0);
+            }
+            IDList = easyModbusClient.ReadCoil(537, 1);
+            if (IDList != null && IDList.Length >= 1)
+            {
+                functionInfo.iVolumeTest = (short)(IDList[0] ? 1 : 0);
+            }
+            IDList = easyModbusClient.ReadCoil(576, 1);
+            if (IDList != null && IDList.Length >= 1)
+            {
+                functionInfo.iPressureMode = (short)(IDList[0] ? 1 : 0);
+            }
+            int[] outputs = easyModbusClient.ReadRegister(648, 1, byStructData);
+            if (outputs != null && outputs.Length != 0)
+            {
+                functionInfo.iModbusSlaveId = (short)outputs[0];
+            }
+            return 1;
+        }
+        public override bool SetFunction(ref FUNCTION_PARAM functionInfo)
+        {
+            bool[] valu = new bool[1] { functionInfo.iRaster == 1 ? true : false };
+            easyModbusClient.WriteCoil(502, valu);
+            valu[0] = functionInfo.iStartMode == 1 ? true : false;
+            easyModbusClient.WriteCoil(519, valu);
+            valu[0] = functionInfo.iVolumeTest == 1 ? true : false;
+            easyModbusClient.WriteCoil(537, valu);
+            valu[0] = functionInfo.iPressureMode == 1 ? true : false;
+            easyModbusClient.WriteCoil(576, valu);
+            int[] valu1 = new int[1] { functionInfo.iModbusSlaveId };
+            return easyModbusClient.WriteRegister(648, valu1);
+        }
+        /// <summary>
+        /// Coils 529 and 530 hold the enable flag for each channel. The method returns null on a
+        /// failed or short read, never a partial array.
+        /// </summary>
+        public override bool[] GetChannel()
+        {
+            bool[] outputs = easyModbusClient.ReadCoil(529, 2);
+            if (outputs != null && outputs.Length >= 2)
+            {
+                return outputs;
+            }
+            return null;
+        }
+        /// <summary>
+        /// The array length sets how many coils are written, starting at 529. Passing more than two
+        /// writes past the channel coils.
+        /// </summary>
+        public override bool SetChannel(bool[] bChannel)
+        {
+            return easyModbusClient.WriteCoil(529, bChannel);
+        }
+        public override int getCoil(int nType, int nValue)
+        {
+            easyModbusClient.ReadCoil(nType, nValue);
+            return 1;
+        }
+        public override int setCoil(int nType, bool[] bValue)
+        {
+            if (!easyModbusClient.WriteCoil(nType, bValue))
+            {
+                return 0;
+            }
+            return 1;
+        }
+        /// <summary>
+        /// nLen is a byte count, and nLen / 2 is the number of registers read. The method returns
+        /// only the number of registers read.
+        /// </summary>
+        public override int getRegister(int nType, int nLen)
+        {
+            int[] getvalue = easyModbusClient.ReadRegister(nType, nLen / 2, byStructData);
+            if (getvalue != null)
+            {
+                return getvalue.Length;
+            }
+            else
+            {
+                return 0;
+            }
+        }
+        public override bool setRegister(int nType, int nLen, byte[] byData)
+        {
+            return easyModbusClient.WriteRegister(nType, byData, nLen);
+        }
+    }
+}
