@@ -221,8 +221,7 @@ namespace ZalleFen
 			if (bitRead != null && bitRead.Length >= 2)
 			{
 				functionInfo.iRaster = (short)(bitRead[0] ? 1 : 0);
-				// The start-mode value from this read is overwritten below when the second coil
-				// read succeeds.
+				// Start mode 2 comes from coil 581; coil 610 below only sets start mode 1.
 				functionInfo.iStartMode = (short)(bitRead[1] ? 2 : 0);
 			}
 
@@ -231,7 +230,7 @@ namespace ZalleFen
 			{
 				functionInfo.iPressureMode = (short)(bitRead[1] ? 1 : 0);
 				functionInfo.iVolumeTest = (short)(bitRead[2] ? 1 : 0);
-				functionInfo.iStartMode = (short)(bitRead[6] ? 1 : 0);
+				functionInfo.iStartMode = (short)(bitRead[6] ? 1 : functionInfo.iStartMode);
 				functionInfo.iMultipleTest = (short)(bitRead[7] ? 1 : 0);
 			}
 

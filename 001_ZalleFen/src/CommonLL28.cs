@@ -1,5 +1,6 @@
 using HslCommunication;
 using HslCommunication.ModBus;
+using FENRIVIO;
 using System;
 using System.Linq;
 using System.Text;

@@ -1,4 +1,3 @@
-using HslCommunication.LogNet;
 using HslCommunication.ModBus;
 using System;
 using System.Runtime.InteropServices;

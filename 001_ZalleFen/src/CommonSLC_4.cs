@@ -260,9 +260,9 @@ namespace ZalleFen
                 functionInfo.iStartMode = (short)(bRaster[0]?1:0);
             }
             int[] bPressureMode = easyModbusClient.ReadRegister(0x02E0, 1, byStructData);
-            if (bRaster != null && bRaster.Length >= 1)
+            if (bPressureMode != null && bPressureMode.Length >= 1)
             {
-                functionInfo.iPressureMode = (short)(bRaster[0] ? 1 : 0);
+                functionInfo.iPressureMode = (short)bPressureMode[0];
             }
             bPressureMode = easyModbusClient.ReadRegister(0x012A, 1, byStructData);
             if(bPressureMode != null && bPressureMode.Length > 0)

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using EasyModbus;
 using EasyModbus.Exceptions;
+using FENRIVIO;
 
 namespace ZalleFen
 {
@@ -99,14 +100,20 @@ namespace ZalleFen
         }
 
         /// <summary>
-        /// readData is not filled or used here; the registers come back only as the returned array,
-        /// or null on error.
+        /// The registers come back as the returned array, or null on error, and also as bytes in
+        /// readData, each register high byte first: the mirror of WriteRegister's packing.
         /// </summary>
         public int[] ReadRegister(int nAddr, int nLen, byte[] readData)
         {
             try
             {
-                return easyModbus.ReadHoldingRegisters(nAddr, nLen);
+                int[] result = easyModbus.ReadHoldingRegisters(nAddr, nLen);
+                for (int i = 0; i < result.Length; i++)
+                {
+                    readData[i * 2] = (byte)(result[i] >> 8);
+                    readData[i * 2 + 1] = (byte)result[i];
+                }
+                return result;
             }
             catch(EasyModbusException e)
             {

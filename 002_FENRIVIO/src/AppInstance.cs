@@ -1,5 +1,8 @@
 using Newtonsoft.Json;
+using System;
+using System.IO;
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace FENRIVIO
 {
@@ -24,6 +27,25 @@ namespace FENRIVIO
         /// ERROR
         /// </summary>
         ERROR
+    }
+
+    /// <summary>
+    /// 日志：每天一个文件，放在程序目录下的Log文件夹
+    /// </summary>
+    public class FileLogger
+    {
+        private static readonly object logLock = new object();
+
+        public static void Log(string message, LogLevel level)
+        {
+            string sDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log");
+            string sLine = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + " [" + level + "] " + message + Environment.NewLine;
+            lock (logLock)
+            {
+                Directory.CreateDirectory(sDir);
+                File.AppendAllText(Path.Combine(sDir, DateTime.Now.ToString("yyyyMMdd") + ".log"), sLine, Encoding.UTF8);
+            }
+        }
     }
 
     /// <summary>
