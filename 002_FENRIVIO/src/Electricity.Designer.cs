@@ -155,6 +155,7 @@ namespace FENRIVIO
             this.checkCode2.TabIndex = 478;
             this.checkCode2.Text = "CH2条码长度检测";
             this.checkCode2.UseVisualStyleBackColor = false;
+            this.checkCode2.CheckedChanged += new System.EventHandler(this.checkCode2_CheckedChanged);
             // 
             // uiTextCH2Length
             // 
@@ -185,6 +186,7 @@ namespace FENRIVIO
             this.checkCode1.TabIndex = 477;
             this.checkCode1.Text = "CH1条码长度检测";
             this.checkCode1.UseVisualStyleBackColor = false;
+            this.checkCode1.CheckedChanged += new System.EventHandler(this.checkCode1_CheckedChanged);
             // 
             // label8
             // 
@@ -504,6 +506,7 @@ namespace FENRIVIO
             this.cb_LUnit.TabIndex = 226;
             this.cb_LUnit.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             this.cb_LUnit.Watermark = "";
+            this.cb_LUnit.TextChanged += new System.EventHandler(this.LUnit_TextChanged);
             // 
             // cb_PUnit
             // 
@@ -533,6 +536,7 @@ namespace FENRIVIO
             this.cb_PUnit.TabIndex = 226;
             this.cb_PUnit.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             this.cb_PUnit.Watermark = "";
+            this.cb_PUnit.TextChanged += new System.EventHandler(this.PUnit_TextChanged);
             // 
             // lb_LUnit2
             // 

@@ -89,19 +89,23 @@ namespace FENRIVIO.Tests
             List<string> messages = new List<string>();
             Exception error = null;
             bool bDone = false;
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            // Mono does not re-enter a timer's Tick, so message boxes that the step opens are
+            // closed by a timer of their own.
+            using (System.Windows.Forms.Timer boxTimer = new System.Windows.Forms.Timer { Interval = 50 })
+            using (System.Windows.Forms.Timer stepTimer = new System.Windows.Forms.Timer { Interval = 50 })
             {
-                timer.Tick += (s, e) =>
+                boxTimer.Tick += (s, e) =>
                 {
-                    List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
-                    Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
                     if (box != null)
                     {
                         messages.Add(MessageText(box));
                         box.Close();
-                        return;
                     }
-                    T dialog = forms.OfType<T>().FirstOrDefault(f => f.Visible);
+                };
+                stepTimer.Tick += (s, e) =>
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                     if (dialog != null && !bDone)
                     {
                         bDone = true;
@@ -116,7 +120,8 @@ namespace FENRIVIO.Tests
                         dialog.Close();
                     }
                 };
-                timer.Start();
+                boxTimer.Start();
+                stepTimer.Start();
                 open();
             }
             Assert.True(bDone, typeof(T).Name + " was not shown");
