@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 
@@ -44,7 +45,7 @@ namespace FENRIVIO
             arrLblCode = new Label[] { lblCode1, lblCode2 };
             arrLblScanStart = new Label[] { lblScanStart1, lblScanStart2 };
 
-            configIni = new IniFile(AppDomain.CurrentDomain.BaseDirectory + "Config.ini");
+            configIni = new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.ini"));
             logonForm = new FormLogon();
             scannerForm = new ConfigScanner();
             Config.loadConfig();

@@ -48,7 +48,7 @@ namespace FENRIVIO.Tests
     {
         public static string IniPath
         {
-            get { return AppDomain.CurrentDomain.BaseDirectory + "Config.ini"; }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.ini"); }
         }
 
         public static FormMain NewMain(string sIni)
