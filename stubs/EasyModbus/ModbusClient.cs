@@ -64,17 +64,13 @@ namespace EasyModbus
                 IAsyncResult result = client.BeginConnect(ipAddress, port, null, null);
                 if (!result.AsyncWaitHandle.WaitOne(ConnectionTimeout))
                 {
-                    throw new ConnectionException("connection timed out");
+                    throw new TimeoutException("connection timed out");
                 }
                 client.EndConnect(result);
             }
             catch (Exception e)
             {
                 client.Close();
-                if (e is ConnectionException)
-                {
-                    throw;
-                }
                 throw new ConnectionException(e.Message);
             }
             client.ReceiveTimeout = Math.Max(ConnectionTimeout, 1000);
