@@ -79,13 +79,14 @@ namespace ZalleFen
                     // rate and it restarts at 0 when a run begins.
                     testInfo.fProgressValue += 0.1f;
                 }
-                else
+                else if (testInfo.chTest[0].iRecordFlag == 0)
                 {
+                    // A test finished in this poll keeps its 100.
                     testInfo.fProgressValue = 0.0f;
                 }
 
-                // Capped at 100, then truncated through short to a whole number.
-                testInfo.fProgressValue = (short)Math.Min(100, testInfo.fProgressValue);     // 总步骤数
+                // Capped at 100.
+                testInfo.fProgressValue = Math.Min(100, testInfo.fProgressValue);     // 总步骤数
 
 				// The status is stored after the comparisons above, which need the previous poll's
 				// value.
@@ -110,21 +111,20 @@ namespace ZalleFen
 
 		public override int GetConfigInfo(ref CONFIG_PARAM configInfo)
 		{
-			// Times are stored in tenths of a second; integer division drops fractions, e.g. 25
-			// becomes 2.
+			// Times are stored in tenths of a second, e.g. 25 is 2.5 s.
 			int[] RegRead = easyModbusClient.ReadRegister(25, 24, this.byStructData);
 			if (RegRead != null && RegRead.Length > 0)
 			{
-				configInfo.inflationTime = RegRead[0] / 10;
-				configInfo.balanceTime = RegRead[1] / 10;
-				configInfo.testTime1 = RegRead[2] / 10;
-				configInfo.exhaustTime = RegRead[3] / 10;
-				configInfo.bypassTime = RegRead[4] / 10;
-				configInfo.delayTime1 = RegRead[5] / 10;
-				configInfo.delayTime2 = RegRead[6] / 10;
+				configInfo.inflationTime = RegRead[0] / 10f;
+				configInfo.balanceTime = RegRead[1] / 10f;
+				configInfo.testTime1 = RegRead[2] / 10f;
+				configInfo.exhaustTime = RegRead[3] / 10f;
+				configInfo.bypassTime = RegRead[4] / 10f;
+				configInfo.delayTime1 = RegRead[5] / 10f;
+				configInfo.delayTime2 = RegRead[6] / 10f;
 				configInfo.pressureUpperLimit = TwoUInt16ToFloat((ushort)RegRead[8], (ushort)RegRead[7]);
-				configInfo.bigLeakBalanceTime = RegRead[9] / 10;
-				configInfo.micLeakBalanceTime = RegRead[10] / 10;
+				configInfo.bigLeakBalanceTime = RegRead[9] / 10f;
+				configInfo.micLeakBalanceTime = RegRead[10] / 10f;
 				configInfo.balanceUpperLimit = RegRead[11];
 				configInfo.balanceLowerLimit = RegRead[12];
 				configInfo.leakageUpperLimit = TwoUInt16ToFloat((ushort)RegRead[14], (ushort)RegRead[13]);
@@ -133,7 +133,7 @@ namespace ZalleFen
 				configInfo.fEquivalentVolume = TwoUInt16ToFloat((ushort)RegRead[18], (ushort)RegRead[17]);
 				configInfo.leakageLowerLimit = TwoUInt16ToFloat((ushort)RegRead[20], (ushort)RegRead[19]);
 				configInfo.pressureLowerLimit = TwoUInt16ToFloat((ushort)RegRead[22], (ushort)RegRead[21]);
-				configInfo.testTime2 = RegRead[23] / 10;
+				configInfo.testTime2 = RegRead[23] / 10f;
 				return RegRead.Length;
 			}
 			return 0;
@@ -145,19 +145,19 @@ namespace ZalleFen
 			// to match the read side.
 			int[] RegWrite = new int[24];
 
-			// The cast comes before the multiply, so a fractional 2.7 s is written as 20, not 27.
-			RegWrite[0] = (int)configInfo.inflationTime * 10;
-			RegWrite[1] = (int)configInfo.balanceTime * 10;
-			RegWrite[2] = (int)configInfo.testTime1 * 10;
-			RegWrite[3] = (int)configInfo.exhaustTime * 10;
-			RegWrite[4] = (int)configInfo.bypassTime * 10;
-			RegWrite[5] = (int)configInfo.delayTime1 * 10;
-			RegWrite[6] = (int)configInfo.delayTime2 * 10;
+			// Times are scaled to tenths before the cast, so 2.7 s is written as 27.
+			RegWrite[0] = (int)(configInfo.inflationTime * 10);
+			RegWrite[1] = (int)(configInfo.balanceTime * 10);
+			RegWrite[2] = (int)(configInfo.testTime1 * 10);
+			RegWrite[3] = (int)(configInfo.exhaustTime * 10);
+			RegWrite[4] = (int)(configInfo.bypassTime * 10);
+			RegWrite[5] = (int)(configInfo.delayTime1 * 10);
+			RegWrite[6] = (int)(configInfo.delayTime2 * 10);
 			byte[] bData = BitConverter.GetBytes(configInfo.pressureUpperLimit);
 			RegWrite[7] = BitConverter.ToUInt16(bData, 0);
 			RegWrite[8] = BitConverter.ToUInt16(bData, 2);
-			RegWrite[9] = (int)configInfo.bigLeakBalanceTime * 10;
-			RegWrite[10] = (int)configInfo.micLeakBalanceTime * 10;
+			RegWrite[9] = (int)(configInfo.bigLeakBalanceTime * 10);
+			RegWrite[10] = (int)(configInfo.micLeakBalanceTime * 10);
 			RegWrite[11] = (int)configInfo.balanceUpperLimit;
 			RegWrite[12] = (int)configInfo.balanceLowerLimit;
 
@@ -177,24 +177,23 @@ namespace ZalleFen
 			RegWrite[21] = BitConverter.ToUInt16(bData, 0);
 			RegWrite[22] = BitConverter.ToUInt16(bData, 2);
 
-			RegWrite[23] = (int)configInfo.testTime2 * 10;
+			RegWrite[23] = (int)(configInfo.testTime2 * 10);
 
-			// The register write result is not checked; only the final coil write decides the
-			// return value.
-			this.easyModbusClient.WriteRegister(25, RegWrite);
+			// Every write must succeed for the parameters to count as saved.
+			bool bRet = this.easyModbusClient.WriteRegister(25, RegWrite);
 
 			bool[] bVal = new bool[] { true };
 
 			// Coils 36 and 38 are set and then cleared with 500 ms gaps, so this method blocks for
 			// about 1.5 s.
-			this.easyModbusClient.WriteCoil(36, bVal);
+			bRet &= this.easyModbusClient.WriteCoil(36, bVal);
 			System.Threading.Thread.Sleep(500);
-			this.easyModbusClient.WriteCoil(38, bVal);
+			bRet &= this.easyModbusClient.WriteCoil(38, bVal);
 			System.Threading.Thread.Sleep(500);
 			bVal[0] = false;
-			this.easyModbusClient.WriteCoil(36, bVal);
+			bRet &= this.easyModbusClient.WriteCoil(36, bVal);
 			System.Threading.Thread.Sleep(500);
-			return this.easyModbusClient.WriteCoil(38, bVal);
+			return this.easyModbusClient.WriteCoil(38, bVal) && bRet;
 		}
 
 		public override int GetGroupId()
@@ -259,7 +258,7 @@ namespace ZalleFen
 				bitWrite[1] = functionInfo.iStartMode == 2 ? true : false;
 			}
 
-			this.easyModbusClient.WriteCoil(580, bitWrite);
+			bool bRet = this.easyModbusClient.WriteCoil(580, bitWrite);
 
 			bitWrite = new bool[8];
 			if (bitWrite != null && bitWrite.Length >= 8)
@@ -272,7 +271,7 @@ namespace ZalleFen
 				bitWrite[7] = functionInfo.iMultipleTest == 1 ? true : false;
 			}
 
-			this.easyModbusClient.WriteCoil(604, bitWrite);
+			bRet &= this.easyModbusClient.WriteCoil(604, bitWrite);
 
 			int[] RegWrite = new int[1];
 			if (RegWrite != null && RegWrite.Length > 0)
@@ -280,24 +279,27 @@ namespace ZalleFen
 				RegWrite[0] = functionInfo.iModbusSlaveId;
 			}
 
-			// The same one-element buffer is reused for three writes, and only the last write's
-			// result is returned.
-			this.easyModbusClient.WriteRegister(360, RegWrite);
+			// The same one-element buffer is reused for three writes, and any failed write makes
+			// the result false.
+			bRet &= this.easyModbusClient.WriteRegister(360, RegWrite);
 			
 			RegWrite[0] = functionInfo.iStartDelay;
 
-			this.easyModbusClient.WriteRegister(409, RegWrite);
+			bRet &= this.easyModbusClient.WriteRegister(409, RegWrite);
 
 			RegWrite[0] = functionInfo.iGroupNumber;
 
 			// Group number is written to 418, the same register that GetFunction reads as index 9
 			// of the block at 409.
-			return this.easyModbusClient.WriteRegister(418, RegWrite);
+			return this.easyModbusClient.WriteRegister(418, RegWrite) && bRet;
 		}
 
 		public override int getCoil(int nType, int nValue)
 		{
-			easyModbusClient.ReadCoil(nType, nValue);
+			if (easyModbusClient.ReadCoil(nType, nValue) == null)
+			{
+				return 0;
+			}
 			return 1;
 		}
 

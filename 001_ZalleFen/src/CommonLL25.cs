@@ -37,7 +37,10 @@ namespace ZalleFen
 
         public override int getCoil(int nType, int nValue)
         {
-            easyModbusClient.ReadCoil(nType, nValue);
+            if (easyModbusClient.ReadCoil(nType, nValue) == null)
+            {
+                return 0;
+            }
             return 1;
         }
 
@@ -52,9 +55,13 @@ namespace ZalleFen
         
         public override int getRegister(int nType, int nLen)
         {
-            // Throws a NullReferenceException when the read fails, because ReadRegister returns
-            // null and Length is read directly.
-            return this.easyModbusClient.ReadRegister(nType, nLen / 2, this.byStructData).Length;
+            // A failed read gives 0.
+            int[] readData = this.easyModbusClient.ReadRegister(nType, nLen / 2, this.byStructData);
+            if (readData != null)
+            {
+                return readData.Length;
+            }
+            return 0;
         }
 
         public override bool setRegister(int nType, int nLen, byte[] byData)

@@ -36,10 +36,10 @@ namespace ZalleFen
         private long startTime;
 
         /// <summary>
-        /// Static and indexed by register address, so all LL28 instances share it and a read
-        /// overwrites values from other devices.
+        /// Indexed by register address, one for each device, so that two LL28 channels polled at
+        /// once keep their values apart.
         /// </summary>
-        private static ushort[] ReadData = new ushort[3000];
+        private ushort[] ReadData = new ushort[3000];
         
         public CommonLL28(int nType) : base(nType)
         {
@@ -173,13 +173,13 @@ namespace ZalleFen
             this.operateResult = this.Modbusread(1000, 29, ReadData);
             if (this.operateResult.IsSuccess)
             {
-                configInfo.inflationTime = (short)ReadData[1006] / 10;
-                configInfo.balanceTime = (short)ReadData[1007] / 10;
-                configInfo.testTime1 = (short)ReadData[1008] / 10;
-                configInfo.exhaustTime = (short)ReadData[1009] / 10;
-                configInfo.testTime2 = (short)ReadData[1010] / 10;
-                configInfo.delayTime1 = (short)ReadData[1011] / 10;
-                configInfo.delayTime2 = (short)ReadData[1012] / 10;
+                configInfo.inflationTime = (short)ReadData[1006] / 10f;
+                configInfo.balanceTime = (short)ReadData[1007] / 10f;
+                configInfo.testTime1 = (short)ReadData[1008] / 10f;
+                configInfo.exhaustTime = (short)ReadData[1009] / 10f;
+                configInfo.testTime2 = (short)ReadData[1010] / 10f;
+                configInfo.delayTime1 = (short)ReadData[1011] / 10f;
+                configInfo.delayTime2 = (short)ReadData[1012] / 10f;
 
                 configInfo.pressureUpperLimit = CommonBase.TwoUInt16ToFloat(ReadData[1014], ReadData[1013]);
                 configInfo.pressureLowerLimit = CommonBase.TwoUInt16ToFloat(ReadData[1016], ReadData[1015]);
@@ -290,10 +290,10 @@ namespace ZalleFen
             this.operateResult = this.Modbusread(360, 4, ReadData);
             if (this.operateResult.IsSuccess)
             {
-                // Each version is shown as two 4-digit hex words, higher register first. The
-                // method returns 0 even on success.
+                // Each version is shown as two 4-digit hex words, higher register first.
                 version.sSoftWareVersion = (ReadData[361]).ToString("X4") + (ReadData[360]).ToString("X4");
                 version.sHardWareVersion = (ReadData[363]).ToString("X4") + (ReadData[362]).ToString("X4");
+                return 1;
             }
 
             return 0;

@@ -228,24 +228,26 @@ namespace ZalleFen
         }
         /// <summary>
         /// The struct is serialised first and the UTF-8 name is then laid over bytes starting at
-        /// offset 4. A name longer than the room left in the buffer makes BlockCopy throw. A
-        /// shorter name leaves the serialised bytes after it unchanged.
+        /// offset 4, cut to the 32 bytes of the name field. A shorter name leaves the serialised
+        /// bytes after it unchanged.
         /// </summary>
         public override bool SetGroup(ref GROUP_PARAM group)
         {
             byte[] writeData = ModbusConvert.StructToByteArray<GROUP_PARAM>(group);
             byte[] groupName = System.Text.Encoding.UTF8.GetBytes(group.szGroupName);
-            Buffer.BlockCopy(groupName, 0, writeData, 4, groupName.Length);
+            Buffer.BlockCopy(groupName, 0, writeData, 4, Math.Min(groupName.Length, StructParam.COMMON_NMAE_LENGTH));
             bool bRet = easyModbusClient.WriteRegister(0x120, writeData, Marshal.SizeOf(typeof(GROUP_PARAM)));
             return bRet;
         }
         /// <summary>
-        /// The coil values are discarded, and the method returns 1 whether or not the read
-        /// succeeded.
+        /// The coil values are discarded; the method returns 0 when the read fails.
         /// </summary>
         public override int getCoil(int nType, int nValue)
         {
-            easyModbusClient.ReadCoil(nType, nValue);
+            if (easyModbusClient.ReadCoil(nType, nValue) == null)
+            {
+                return 0;
+            }
             return 1;
         }
         public override int setCoil(int nType, bool[] bValue)

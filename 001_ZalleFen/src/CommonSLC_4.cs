@@ -51,9 +51,9 @@ namespace ZalleFen
         /// </summary>
         public override int GetTestInfo(ref TEST_PARAM testInfo)
         {
-            // All four record flags are cleared together once channel 0 has reported, so a flag
-            // lasts one poll.
-            if (testInfo.chTest[0].iRecordFlag == 1)
+            // All four record flags are cleared together once any channel has reported, so a
+            // flag lasts one poll.
+            if (testInfo.chTest.Any(ch => ch.iRecordFlag == 1))
             {
                 testInfo.chTest[0].iRecordFlag = 0;
                 testInfo.chTest[1].iRecordFlag = 0;
@@ -99,7 +99,7 @@ namespace ZalleFen
             // Four OK coils from 0x003C and four NG coils from 0x0040, one per channel.
             bool[] okData = easyModbusClient.ReadCoil(0x003C, 4);
             bool[] ngData = easyModbusClient.ReadCoil(0x0040, 4);
-            if (bData != null && bData.Length > 0)
+            if (bData != null && bData.Length > 0 && okData != null && ngData != null)
             {
                 // A channel is flagged for recording only when the previous poll saw running, this
                 // poll sees stopped, and the channel shows OK or NG. This must come before
@@ -126,8 +126,9 @@ namespace ZalleFen
                     }
                     testInfo.fProgressValue += 0.1f;
                 }
-                else
+                else if (testInfo.iWorkStatus == 0)
                 {
+                    // A test that ended in this poll keeps its 100.
                     testInfo.fProgressValue = 0;
                 }
                 // Kept for the next poll's transition check.
@@ -150,8 +151,8 @@ namespace ZalleFen
                     }
                 }
             }
-            // Clamped to at most 100 and cut to a whole number.
-            testInfo.fProgressValue = (short)Math.Min(100, (int)testInfo.fProgressValue);
+            // Clamped to at most 100.
+            testInfo.fProgressValue = Math.Min(100, testInfo.fProgressValue);
             return 1;
         }
         /// <summary>
@@ -163,12 +164,12 @@ namespace ZalleFen
             int[] getData = easyModbusClient.ReadRegister(0x0006, 21, byStructData);
             if (getData != null && getData.Length > 0)
             {
-                // Integer division drops tenths, so 25 reads as 2.
-                configInfo.inflationTime = getData[0] / 10;
-                configInfo.balanceTime = getData[1] / 10;
-                configInfo.testTime1 = getData[2] / 10;
-                configInfo.exhaustTime = getData[3] / 10;
-                configInfo.delayTime1 = getData[4] / 10;
+                // Times are kept in tenths, so 25 reads as 2.5.
+                configInfo.inflationTime = getData[0] / 10f;
+                configInfo.balanceTime = getData[1] / 10f;
+                configInfo.testTime1 = getData[2] / 10f;
+                configInfo.exhaustTime = getData[3] / 10f;
+                configInfo.delayTime1 = getData[4] / 10f;
                 configInfo.pressureUnit = getData[5];
                 configInfo.leakageUnit = getData[6];
                 configInfo.fEquivalentVolume = TwoUInt16ToFloat((ushort)getData[8], (ushort)getData[7]);
@@ -188,12 +189,12 @@ namespace ZalleFen
         public override bool SetConfigInfo(ref CONFIG_PARAM configInfo)
         {
             int[] writeData = new int[21];
-            // The cast to int before the multiply drops fractions: 2.7 is written as 20.
-            writeData[0] = (int)configInfo.inflationTime * 10;
-            writeData[1] = (int)configInfo.balanceTime * 10;
-            writeData[2] = (int)configInfo.testTime1 * 10;
-            writeData[3] = (int)configInfo.exhaustTime * 10;
-            writeData[4] = (int)configInfo.delayTime1 * 10;
+            // Scaling to tenths comes before the cast to int: 2.7 is written as 27.
+            writeData[0] = (int)(configInfo.inflationTime * 10);
+            writeData[1] = (int)(configInfo.balanceTime * 10);
+            writeData[2] = (int)(configInfo.testTime1 * 10);
+            writeData[3] = (int)(configInfo.exhaustTime * 10);
+            writeData[4] = (int)(configInfo.delayTime1 * 10);
             writeData[5] = configInfo.pressureUnit;
             writeData[6] = configInfo.leakageUnit;
             byte[] byData = BitConverter.GetBytes(configInfo.fEquivalentVolume);
@@ -272,24 +273,23 @@ namespace ZalleFen
             return 1;
         }
         /// <summary>
-        /// Only the result of the final slave-id write is returned, so the earlier coil and
-        /// register writes are not checked.
+        /// Any failed coil or register write makes the result false.
         /// </summary>
         public override bool SetFunction(ref FUNCTION_PARAM functionInfo)
         {
             bool[] bRaster = new bool[1];
             bRaster[0] = functionInfo.iRaster == 1 ? true : false;
-            easyModbusClient.WriteCoil(0x01F5, bRaster);
+            bool bRet = easyModbusClient.WriteCoil(0x01F5, bRaster);
             bRaster[0] = functionInfo.iStartMode == 1 ? true : false;
-            easyModbusClient.WriteCoil(0x0208, bRaster);
+            bRet &= easyModbusClient.WriteCoil(0x0208, bRaster);
             bRaster[0] = functionInfo.iVolumeTest == 1 ? true : false;
-            easyModbusClient.WriteCoil(0x01F7, bRaster);
+            bRet &= easyModbusClient.WriteCoil(0x01F7, bRaster);
             int[] bPressureMode = new int[1];
             bPressureMode[0] = functionInfo.iPressureMode;
-            easyModbusClient.WriteRegister(0x02E0, bPressureMode);
+            bRet &= easyModbusClient.WriteRegister(0x02E0, bPressureMode);
             
             bPressureMode[0] = functionInfo.iModbusSlaveId;
-            bool bRet = easyModbusClient.WriteRegister(0x012A, bPressureMode);
+            bRet &= easyModbusClient.WriteRegister(0x012A, bPressureMode);
             return bRet;
         }
         /// <summary>
@@ -309,11 +309,14 @@ namespace ZalleFen
             return easyModbusClient.WriteCoil(0x0211, bChannel);
         }
         /// <summary>
-        /// The coil values are discarded, and the method always returns 1.
+        /// The coil values are discarded; the method returns 0 when the read fails.
         /// </summary>
         public override int getCoil(int nType, int nValue)
         {
-            easyModbusClient.ReadCoil(nType, nValue);
+            if (easyModbusClient.ReadCoil(nType, nValue) == null)
+            {
+                return 0;
+            }
             return 1;
         }
         public override int setCoil(int nType, bool[] bValue)

@@ -80,12 +80,11 @@ namespace ZalleFen
             {
                 testInfo.chTest[0].fLeakAmount = TwoUInt16ToFloat((ushort)IDList[1], (ushort)IDList[0]);
             }
-            // Coils 158 and 174 are indexed without a null check, so a failed read of either
-            // throws while coil 210 reads fine.
+            // Running coil 210, then the result coils 158 and 174; all three must read.
             bool[] outputs = easyModbusClient.ReadCoil(210, 1);
             bool[] outputs1 = easyModbusClient.ReadCoil(158, 1);
             bool[] outputs2 = easyModbusClient.ReadCoil(174, 1);
-            if (outputs != null && outputs.Length != 0)
+            if (outputs != null && outputs.Length != 0 && outputs1 != null && outputs2 != null)
             {
                 if (!outputs[0])
                 {
@@ -111,8 +110,9 @@ namespace ZalleFen
                     }
                     testInfo.fProgressValue = testInfo.fProgressValue + 0.1f;
                 }
-                else
+                else if (testInfo.iWorkStatus == 0)
                 {
+                    // A test that ended in this poll keeps its 100.
                     testInfo.fProgressValue = 0;
                 }
                 // The work status must be stored after the checks above, because they compare
@@ -132,15 +132,13 @@ namespace ZalleFen
                     testInfo.chTest[0].ResultFlag = 0;
                 }
             }
-            // The value is truncated to a whole number, which drops the 0.1 steps. From 0, each
-            // poll goes 0 to 0.1, and that truncates back to 0, so the count stays at 0 while
-            // running.
-            testInfo.fProgressValue = (short)Math.Min(100, (int)testInfo.fProgressValue);
+            // Capped at 100.
+            testInfo.fProgressValue = Math.Min(100, testInfo.fProgressValue);
             return 1;
         }
         /// <summary>
         /// This reads registers 6 to 28 in one block. The times are stored in tenths, so a raw 35
-        /// becomes 3 through integer division and the fraction is lost.
+        /// becomes 3.5.
         /// </summary>
         public override int GetConfigInfo(ref CONFIG_PARAM configInfo)
         {
@@ -149,14 +147,14 @@ namespace ZalleFen
             int[] IDList = easyModbusClient.ReadRegister(6, 23, byStructData);
             if (IDList != null && IDList.Length != 0)
             {
-                configInfo.inflationTime = IDList[0] / 10;
-                configInfo.balanceTime = IDList[1] / 10;
-                configInfo.testTime1 = IDList[2] / 10;
-                configInfo.exhaustTime = IDList[3] / 10;
-                configInfo.delayTime1 = IDList[4] / 10;
-                configInfo.delayTime2 = IDList[5] / 10;
+                configInfo.inflationTime = IDList[0] / 10f;
+                configInfo.balanceTime = IDList[1] / 10f;
+                configInfo.testTime1 = IDList[2] / 10f;
+                configInfo.exhaustTime = IDList[3] / 10f;
+                configInfo.delayTime1 = IDList[4] / 10f;
+                configInfo.delayTime2 = IDList[5] / 10f;
                 configInfo.leakageUpperLimit = TwoUInt16ToFloat((ushort)IDList[7], (ushort)IDList[6]);
-                configInfo.bypassTime = IDList[8] / 10;
+                configInfo.bypassTime = IDList[8] / 10f;
                 configInfo.pressureUnit = IDList[9];
                 configInfo.pressureUpperLimit = TwoUInt16ToFloat((ushort)IDList[11], (ushort)IDList[10]);
                 configInfo.pressureLowerLimit = TwoUInt16ToFloat((ushort)IDList[13], (ushort)IDList[12]);
@@ -173,24 +171,24 @@ namespace ZalleFen
             }
         }
         /// <summary>
-        /// The cast to int comes before the multiply by 10, so 2.7 s is written as 20, not 27. Read
-        /// back, 20 returns 2.
+        /// Times are scaled to tenths before the cast to int, so 2.7 s is written as 27. Read back,
+        /// 27 returns 2.7.
         /// </summary>
         public override bool SetConfigInfo(ref CONFIG_PARAM configInfo)
         {
             int[] IDList = new int[23];
-            IDList[0] = (int)configInfo.inflationTime * 10;
-            IDList[1] = (int)configInfo.balanceTime * 10;
-            IDList[2] = (int)configInfo.testTime1 * 10;
-            IDList[3] = (int)configInfo.exhaustTime * 10;
-            IDList[4] = (int)configInfo.delayTime1 * 10;
-            IDList[5] = (int)configInfo.delayTime2 * 10;
+            IDList[0] = (int)(configInfo.inflationTime * 10);
+            IDList[1] = (int)(configInfo.balanceTime * 10);
+            IDList[2] = (int)(configInfo.testTime1 * 10);
+            IDList[3] = (int)(configInfo.exhaustTime * 10);
+            IDList[4] = (int)(configInfo.delayTime1 * 10);
+            IDList[5] = (int)(configInfo.delayTime2 * 10);
             // BitConverter uses the machine's byte order. On little-endian hardware, bytes 0-1 are
             // the low word, which goes to the lower register to match TwoUInt16ToFloat.
             Byte[] data1 = BitConverter.GetBytes(configInfo.leakageUpperLimit);
             IDList[6] = BitConverter.ToUInt16(data1, 0);
             IDList[7] = BitConverter.ToUInt16(data1, 2);
-            IDList[8] = (int)configInfo.bypassTime * 10;
+            IDList[8] = (int)(configInfo.bypassTime * 10);
             IDList[9] = configInfo.pressureUnit;
             data1 = BitConverter.GetBytes(configInfo.pressureUpperLimit);
             IDList[10] = BitConverter.ToUInt16(data1, 0);
@@ -265,28 +263,30 @@ namespace ZalleFen
             return 1;
         }
         /// <summary>
-        /// The four coil writes ignore their result, so only the outcome of the slave-id register
-        /// write is returned.
+        /// Any failed coil or register write makes the result false.
         /// </summary>
         public override bool SetFunction(ref FUNCTION_PARAM functionInfo)
         {
             bool[] valu = new bool[1] { functionInfo.iRaster == 1 ? true : false };
-            easyModbusClient.WriteCoil(502, valu);
+            bool bRet = easyModbusClient.WriteCoil(502, valu);
             valu[0] = functionInfo.iStartMode == 1 ? true : false;
-            easyModbusClient.WriteCoil(519, valu);
+            bRet &= easyModbusClient.WriteCoil(519, valu);
             valu[0] = functionInfo.iVolumeTest == 1 ? true : false;
-            easyModbusClient.WriteCoil(537, valu);
+            bRet &= easyModbusClient.WriteCoil(537, valu);
             valu[0] = functionInfo.iPressureMode == 1 ? true : false;
-            easyModbusClient.WriteCoil(576, valu);
+            bRet &= easyModbusClient.WriteCoil(576, valu);
             int[] valu1 = new int[1] { functionInfo.iModbusSlaveId };
-            return easyModbusClient.WriteRegister(648, valu1);
+            return easyModbusClient.WriteRegister(648, valu1) && bRet;
         }
         /// <summary>
-        /// The coil values read here are thrown away, and the method always returns 1.
+        /// The coil values read here are thrown away; the method returns 0 when the read fails.
         /// </summary>
         public override int getCoil(int nType, int nValue)
         {
-            easyModbusClient.ReadCoil(nType, nValue);
+            if (easyModbusClient.ReadCoil(nType, nValue) == null)
+            {
+                return 0;
+            }
             return 1;
         }
         public override int setCoil(int nType, bool[] bValue)

@@ -123,10 +123,10 @@ namespace ZalleFen
             }
             bool[] outputs = easyModbusClient.ReadCoil(210, 1);
             // Two coils per channel: 158/159 are the first result per channel and 174/175 the
-            // second. They are indexed without a null check.
+            // second. All three reads must succeed.
             bool[] outputs1 = easyModbusClient.ReadCoil(158, 2);
             bool[] outputs2 = easyModbusClient.ReadCoil(174, 2);
-            if (outputs != null && outputs.Length != 0)
+            if (outputs != null && outputs.Length != 0 && outputs1 != null && outputs2 != null)
             {
                 // Unlike the single-channel version, this method does not clear the record flag
                 // here. Once set, it stays set until the caller clears it.
@@ -159,8 +159,9 @@ namespace ZalleFen
                     // division gives infinity or NaN before the clamp below.
                     testInfo.fProgressValue = (curTime - startTime)/totalTime;
                 }
-                else
+                else if (testInfo.iWorkStatus == 0)
                 {
+                    // A test that ended in this poll keeps its 100.
                     testInfo.fProgressValue = 0;
                 }
                 // The status must be written after the transition checks above, which use the
@@ -191,19 +192,18 @@ namespace ZalleFen
 
         public override int GetConfigInfo(ref CONFIG_PARAM configInfo)
         {
-            // The register block layout is the same as in CommonSLZ_1. The times are divided by 10
-            // with integer division.
+            // The register block layout is the same as in CommonSLZ_1. The times are in tenths.
             int[] IDList = easyModbusClient.ReadRegister(6, 23, byStructData);
             if (IDList != null && IDList.Length != 0)
             {
-                configInfo.inflationTime = IDList[0] / 10;
-                configInfo.balanceTime = IDList[1] / 10;
-                configInfo.testTime1 = IDList[2] / 10;
-                configInfo.exhaustTime = IDList[3] / 10;
-                configInfo.delayTime1 = IDList[4] / 10;
-                configInfo.delayTime2 = IDList[5] / 10;
+                configInfo.inflationTime = IDList[0] / 10f;
+                configInfo.balanceTime = IDList[1] / 10f;
+                configInfo.testTime1 = IDList[2] / 10f;
+                configInfo.exhaustTime = IDList[3] / 10f;
+                configInfo.delayTime1 = IDList[4] / 10f;
+                configInfo.delayTime2 = IDList[5] / 10f;
                 configInfo.leakageUpperLimit = TwoUInt16ToFloat((ushort)IDList[7], (ushort)IDList[6]);
-                configInfo.bypassTime = IDList[8] / 10;
+                configInfo.bypassTime = IDList[8] / 10f;
                 configInfo.pressureUnit = IDList[9];
                 configInfo.pressureUpperLimit = TwoUInt16ToFloat((ushort)IDList[11], (ushort)IDList[10]);
                 configInfo.pressureLowerLimit = TwoUInt16ToFloat((ushort)IDList[13], (ushort)IDList[12]);
@@ -221,22 +221,22 @@ namespace ZalleFen
         }
 
         /// <summary>
-        /// This uses the same truncate-then-multiply encoding as CommonSLZ_1, so fractional seconds
-        /// are lost on write.
+        /// This uses the same tenths encoding as CommonSLZ_1, scaled before the cast, so 2.7 s is
+        /// written as 27.
         /// </summary>
         public override bool SetConfigInfo(ref CONFIG_PARAM configInfo)
         {
             int[] IDList = new int[23];
-            IDList[0] = (int)configInfo.inflationTime * 10;
-            IDList[1] = (int)configInfo.balanceTime * 10;
-            IDList[2] = (int)configInfo.testTime1 * 10;
-            IDList[3] = (int)configInfo.exhaustTime * 10;
-            IDList[4] = (int)configInfo.delayTime1 * 10;
-            IDList[5] = (int)configInfo.delayTime2 * 10;
+            IDList[0] = (int)(configInfo.inflationTime * 10);
+            IDList[1] = (int)(configInfo.balanceTime * 10);
+            IDList[2] = (int)(configInfo.testTime1 * 10);
+            IDList[3] = (int)(configInfo.exhaustTime * 10);
+            IDList[4] = (int)(configInfo.delayTime1 * 10);
+            IDList[5] = (int)(configInfo.delayTime2 * 10);
             Byte[] data1 = BitConverter.GetBytes(configInfo.leakageUpperLimit);
             IDList[6] = BitConverter.ToUInt16(data1, 0);
             IDList[7] = BitConverter.ToUInt16(data1, 2);
-            IDList[8] = (int)configInfo.bypassTime * 10;
+            IDList[8] = (int)(configInfo.bypassTime * 10);
             IDList[9] = configInfo.pressureUnit;
             data1 = BitConverter.GetBytes(configInfo.pressureUpperLimit);
             IDList[10] = BitConverter.ToUInt16(data1, 0);
@@ -306,15 +306,15 @@ namespace ZalleFen
         public override bool SetFunction(ref FUNCTION_PARAM functionInfo)
         {
             bool[] valu = new bool[1] { functionInfo.iRaster == 1 ? true : false };
-            easyModbusClient.WriteCoil(502, valu);
+            bool bRet = easyModbusClient.WriteCoil(502, valu);
             valu[0] = functionInfo.iStartMode == 1 ? true : false;
-            easyModbusClient.WriteCoil(519, valu);
+            bRet &= easyModbusClient.WriteCoil(519, valu);
             valu[0] = functionInfo.iVolumeTest == 1 ? true : false;
-            easyModbusClient.WriteCoil(537, valu);
+            bRet &= easyModbusClient.WriteCoil(537, valu);
             valu[0] = functionInfo.iPressureMode == 1 ? true : false;
-            easyModbusClient.WriteCoil(576, valu);
+            bRet &= easyModbusClient.WriteCoil(576, valu);
             int[] valu1 = new int[1] { functionInfo.iModbusSlaveId };
-            return easyModbusClient.WriteRegister(648, valu1);
+            return easyModbusClient.WriteRegister(648, valu1) && bRet;
         }
         /// <summary>
         /// Coils 529 and 530 hold the enable flag for each channel. The method returns null on a
@@ -339,7 +339,10 @@ namespace ZalleFen
         }
         public override int getCoil(int nType, int nValue)
         {
-            easyModbusClient.ReadCoil(nType, nValue);
+            if (easyModbusClient.ReadCoil(nType, nValue) == null)
+            {
+                return 0;
+            }
             return 1;
         }
         public override int setCoil(int nType, bool[] bValue)

@@ -78,7 +78,7 @@ namespace ZalleFen
                 FileLogger.Log("读取线圈失败！" + e.Message, LogLevel.ERROR);
                 return null;
             }
-            catch (EasyModbusException e)
+            catch (System.Exception e)
             {
                 FileLogger.Log("读取线圈失败！" + e.Message, LogLevel.ERROR);
                 return null;
@@ -115,7 +115,7 @@ namespace ZalleFen
                 }
                 return result;
             }
-            catch(EasyModbusException e)
+            catch (System.Exception e)
             {
                 FileLogger.Log("读取寄存器式变量失败! " + e.Message, LogLevel.ERROR);
                 return null;
@@ -141,7 +141,7 @@ namespace ZalleFen
             {
                 easyModbus.WriteMultipleRegisters(nType, iVal);
             }
-            catch(EasyModbusException e)
+            catch (System.Exception e)
             {
                 FileLogger.Log("写入" + nCount.ToString() + "个寄存器变量失败! " + e.Message, LogLevel.ERROR);
                 return false;
@@ -157,7 +157,7 @@ namespace ZalleFen
             {
                 easyModbus.WriteMultipleRegisters(nType, iVal);
             }
-            catch (EasyModbusException e)
+            catch (System.Exception e)
             {
                 FileLogger.Log("写入" + iVal.Length.ToString() + "个寄存器变量失败! " + e.Message, LogLevel.ERROR);
                 return false;

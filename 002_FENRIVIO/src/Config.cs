@@ -20,6 +20,17 @@ namespace FENRIVIO
             {
                 FormMain.form.arrDevParam[0].iPort = Int32.Parse(iniValue);
             }
+            FormMain.form.arrDevParam[1].iPort = 9600;
+            iniValue = FormMain.form.configIni.IniReadValue("Device", "CH2IP", "");   //获取本地保存的CH2的IP
+            if (iniValue != null)
+            {
+                FormMain.form.arrDevParam[1].sDevAddr = iniValue;
+            }
+            iniValue = FormMain.form.configIni.IniReadValue("Device", "CH2Port", "");   //获取本地保存的CH2的端口
+            if (iniValue != null && iniValue.Length > 0)
+            {
+                FormMain.form.arrDevParam[1].iPort = Int32.Parse(iniValue);
+            }
 
             //获取本地保存的用户信息
             iniValue = FormMain.form.configIni.IniReadValue("User", "Password", "123456");
@@ -302,6 +313,11 @@ namespace FENRIVIO
             if (value != null && value.Length > 0)
             {
                 pInfo.sn = Int32.Parse(value);
+            }
+            value = FormMain.form.configIni.IniReadValue("Printer", "SNDate", pInfo.snPre);   //获取本地保存的流水号日期
+            if (value != pInfo.snPre)
+            {
+                pInfo.sn = 1;   //新的一天流水号从1开始
             }
             value = FormMain.form.configIni.IniReadValue("Printer", "CodeSuffix", "-气密");   //获取本地保存的打印机条码后缀
             if (value != null && value.Length > 0)

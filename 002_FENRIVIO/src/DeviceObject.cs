@@ -5,7 +5,8 @@ namespace FENRIVIO
 {
     /// <summary>
     /// Wraps one leak tester connection. Every request method checks bStatus first and returns
-    /// false, 0 or -1 without touching the device when the link is down.
+    /// false, 0 or -1 without touching the device when the link is down. The request methods and
+    /// the monitor take oLock, so one call at a time uses the link and testInfo.
     /// </summary>
     public class DeviceObject
     {
@@ -13,6 +14,7 @@ namespace FENRIVIO
 
         public bool bStatus;
         public bool bExit;
+        public readonly object oLock = new object();
         public int groupId = -1;
         public ZalleFen.TEST_PARAM testInfo;
         public DEVICE_PARAM pDeviceInfo;
@@ -40,23 +42,32 @@ namespace FENRIVIO
 
         public bool Start(bool bStart)
         {
-            if(this.bStatus)
-                return this.airtightObj.Start(bStart);
-            return false;
+            lock (oLock)
+            {
+                if(this.bStatus)
+                    return this.airtightObj.Start(bStart);
+                return false;
+            }
         }
 
         public int GetGroupId()
         {
-            if(this.bStatus)
-                return this.airtightObj.GetGroupId();
-            return -1;
+            lock (oLock)
+            {
+                if(this.bStatus)
+                    return this.airtightObj.GetGroupId();
+                return -1;
+            }
         }
 
         public bool SetGroupId(int iId)
         {
-            if (this.bStatus)
-                return this.airtightObj.SetGroupId(iId);
-            return false;
+            lock (oLock)
+            {
+                if (this.bStatus)
+                    return this.airtightObj.SetGroupId(iId);
+                return false;
+            }
         }
 
         /// <summary>
@@ -65,25 +76,31 @@ namespace FENRIVIO
         /// </summary>
         public int GetConfig(ref ZalleFen.CONFIG_PARAM pInfo)
         {
-            if (this.bStatus)
+            lock (oLock)
             {
-                int iLen = this.airtightObj.GetConfig(ref pInfo);
-                if (iLen > 0)
+                if (this.bStatus)
                 {
-                    this.configParam = pInfo;
-                    return iLen;
+                    int iLen = this.airtightObj.GetConfig(ref pInfo);
+                    if (iLen > 0)
+                    {
+                        this.configParam = pInfo;
+                        return iLen;
+                    }
                 }
-            }
 
-            return 0;
+                return 0;
+            }
         }
 
         public bool SetConfig(ref ZalleFen.CONFIG_PARAM configInfo)
         {
-            if (this.bStatus)
-                return this.airtightObj.SetConfig(ref configInfo);
-            return false;
+            lock (oLock)
+            {
+                if (this.bStatus)
+                    return this.airtightObj.SetConfig(ref configInfo);
+                return false;
 
+            }
         }
 
         /// <summary>
@@ -91,123 +108,178 @@ namespace FENRIVIO
         /// </summary>
         public int GetConfig(ref ZalleFen.CONFIG_PARAM_LL30 configInfo)
         {
-            if (this.bStatus)
+            lock (oLock)
             {
-                int iLen = this.airtightObj.GetConfig(ref configInfo);
-                return iLen;
-            }
+                if (this.bStatus)
+                {
+                    int iLen = this.airtightObj.GetConfig(ref configInfo);
+                    return iLen;
+                }
 
-            return 0;
+                return 0;
+            }
         }
 
         public bool SetConfig(ref ZalleFen.CONFIG_PARAM_LL30 configInfo)
         {
-            if (this.bStatus)
-                return this.airtightObj.SetConfig(ref configInfo);
-            return false;
+            lock (oLock)
+            {
+                if (this.bStatus)
+                    return this.airtightObj.SetConfig(ref configInfo);
+                return false;
 
+            }
         }
 
 
         public int GetFunction(ref ZalleFen.FUNCTION_PARAM functionInfo)
         {
-            if (this.bStatus)
-                return this.airtightObj.GetFunction(ref functionInfo);
-            return 0;
+            lock (oLock)
+            {
+                if (this.bStatus)
+                    return this.airtightObj.GetFunction(ref functionInfo);
+                return 0;
+            }
         }
 
         public bool SetFunction(ref ZalleFen.FUNCTION_PARAM functionInfo)
         {
-            if (this.bStatus)
-                return this.airtightObj.SetFunction(ref functionInfo);
-            return false;
+            lock (oLock)
+            {
+                if (this.bStatus)
+                    return this.airtightObj.SetFunction(ref functionInfo);
+                return false;
+            }
         }
 
         public int GetVersion(ref ZalleFen.VERSION_PARAM version)
         {
-            if (this.bStatus)
+            lock (oLock)
             {
-                return this.airtightObj.GetVersion(ref version);
+                if (this.bStatus)
+                {
+                    return this.airtightObj.GetVersion(ref version);
+                }
+                return 0;
             }
-            return 0;
         }
 
         public int GetLanguage()
         {
-            if (this.bStatus)
+            lock (oLock)
             {
-                return this.airtightObj.GetLanguage();
+                if (this.bStatus)
+                {
+                    return this.airtightObj.GetLanguage();
+                }
+                return 0;
             }
-            return 0;
         }
 
         public bool SetLanguage(int iLanguage)
         {
-            if (this.bStatus)
+            lock (oLock)
             {
-                return this.airtightObj.SetLanguage(iLanguage);
+                if (this.bStatus)
+                {
+                    return this.airtightObj.SetLanguage(iLanguage);
+                }
+                return false;
             }
-            return false;
         }
 
         public int GetPassword(ref ZalleFen.PASSWORD_PARAM password)
         {
-            if (this.bStatus)
+            lock (oLock)
             {
-                return this.airtightObj.GetPassword(ref password);
+                if (this.bStatus)
+                {
+                    return this.airtightObj.GetPassword(ref password);
+                }
+                return 0;
             }
-            return 0;
         }
 
         public bool SetPassword(ref ZalleFen.PASSWORD_PARAM password)
         {
-            if (this.bStatus)
+            lock (oLock)
             {
-                return this.airtightObj.SetPassword(ref password);
+                if (this.bStatus)
+                {
+                    return this.airtightObj.SetPassword(ref password);
+                }
+                return false;
             }
-            return false;
         }
 
 
         public int GetGroup(ref ZalleFen.GROUP_PARAM group)
         {
-            if (this.bStatus)
+            lock (oLock)
             {
-                return this.airtightObj.GetGroup(ref group);
+                if (this.bStatus)
+                {
+                    return this.airtightObj.GetGroup(ref group);
+                }
+                return 0;
             }
-            return 0;
         }
 
         public bool SetGroup(ref ZalleFen.GROUP_PARAM group)
         {
-            if (this.bStatus)
+            lock (oLock)
             {
-                return this.airtightObj.SetGroup(ref group);
+                if (this.bStatus)
+                {
+                    return this.airtightObj.SetGroup(ref group);
+                }
+                return false;
             }
-            return false;
         }
 
         /// <summary>
-        /// bStatus and testInfo are written here on the pool thread and read by callers on other
-        /// threads.
+        /// bStatus and testInfo are written here on the pool thread, under oLock, and read by
+        /// callers on other threads.
         /// </summary>
         private void MonitorLoop()
         {
             while (!bExit)
             {
-                if (!bStatus)
+                lock (oLock)
                 {
-                    // Re-applies address, port and slave id before every attempt, so changes to
-                    // pDeviceInfo are picked up on the next reconnect.
-                    airtightObj.AirtightInit(pDeviceInfo.sDevAddr, pDeviceInfo.iPort, pDeviceInfo.iSlaveId);
-                    if (airtightObj.Open())
+                    if (!bStatus)
                     {
+                        // Re-applies address, port and slave id before every attempt, so changes to
+                        // pDeviceInfo are picked up on the next reconnect.
+                        airtightObj.AirtightInit(pDeviceInfo.sDevAddr, pDeviceInfo.iPort, pDeviceInfo.iSlaveId);
+                        if (airtightObj.Open())
+                        {
 
-                        System.Threading.Thread.Sleep(100);
-                        // A successful Open alone does not mark the link up; the device must also
-                        // return a non-empty configuration, which also refreshes configParam.
-                        int iLen = airtightObj.GetConfig(ref configParam);
+                            System.Threading.Thread.Sleep(100);
+                            // A successful Open alone does not mark the link up; the device must also
+                            // return a non-empty configuration, which also refreshes configParam.
+                            int iLen = airtightObj.GetConfig(ref configParam);
 
+                            if (iLen > 0)
+                            {
+                                bStatus = true;
+                            }
+                            else
+                            {
+                                airtightObj.Close();
+                                bStatus = false;
+                            }
+
+                        
+                        }
+
+                
+                    }
+                    else
+                    {
+                        // Any read that returns zero or less is treated as a lost link: the port is
+                        // closed and the next pass tries to reconnect.
+                        int iLen = airtightObj.GetTestInfo(ref testInfo);
                         if (iLen > 0)
                         {
                             bStatus = true;
@@ -218,34 +290,19 @@ namespace FENRIVIO
                             bStatus = false;
                         }
 
-                        
-                    }
 
-                
                 }
-                else
-                {
-                    // Any read that returns zero or less is treated as a lost link: the port is
-                    // closed and the next pass tries to reconnect.
-                    int iLen = airtightObj.GetTestInfo(ref testInfo);
-                    if (iLen > 0)
-                    {
-                        bStatus = true;
-                    }
-                    else
-                    {
-                        airtightObj.Close();
-                        bStatus = false;
-                    }
-
-
                 }
                 System.Threading.Thread.Sleep(100);
             }
-            // After exit, airtightObj is null, so any later call on this object that reaches
-            // airtightObj will throw.
-            airtightObj.Close();
-            airtightObj = null;
+            // After exit the link is marked down, so later calls return their failure values
+            // without reaching the released airtightObj.
+            lock (oLock)
+            {
+                airtightObj.Close();
+                airtightObj = null;
+                bStatus = false;
+            }
         }
 
        

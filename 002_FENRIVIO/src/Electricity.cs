@@ -127,8 +127,7 @@ namespace FENRIVIO
             }
             else
             {
-                // SelectedIndex is zero-based, so the item "1" is reported as channel 0.
-                MessageBox.Show("通道" + cb_MachineNum.SelectedIndex + "未连接");
+                MessageBox.Show("通道" + (cb_MachineNum.SelectedIndex + 1) + "未连接");
             }
 
         }

@@ -168,11 +168,18 @@ namespace FENRIVIO
                 {
                     continue;
                 }
-                ZalleFen.TEST_PARAM testInfo = arrDevObj[i].testInfo;
+                // 在监视线程的一次读取之间取出检测数据
+                ZalleFen.TEST_PARAM testInfo;
+                ZalleFen.TEST_CHANNEL chTest;
+                lock (arrDevObj[i].oLock)
+                {
+                    testInfo = arrDevObj[i].testInfo;
+                    chTest = testInfo.chTest[0];
+                }
                 arrLblWork[i].Text = "工作状态: " + (testInfo.iWorkStatus == 0 ? "待机" : "测试中");
-                arrLblPressure[i].Text = "测试压力: " + testInfo.chTest[0].fTestPressure.ToString("0.00");
-                arrLblLeak[i].Text = "泄漏量: " + testInfo.chTest[0].fLeakAmount.ToString("0.00");
-                short resultFlag = testInfo.chTest[0].ResultFlag;
+                arrLblPressure[i].Text = "测试压力: " + chTest.fTestPressure.ToString("0.00");
+                arrLblLeak[i].Text = "泄漏量: " + chTest.fLeakAmount.ToString("0.00");
+                short resultFlag = chTest.ResultFlag;
                 arrLblResult[i].Text = resultFlag == 1 ? "OK" : resultFlag == 2 ? "NG" : "--";
                 arrLblResult[i].BackColor = resultFlag == 1 ? Color.Green : resultFlag == 2 ? Color.Red : Color.Gray;
             }

@@ -59,10 +59,11 @@ namespace FENRIVIO
             }
 
             // The handler gets the response while it is still open. It must finish reading before
-            // it returns, because the response is closed right after.
-            bool bResult = callbackGet(response, nType, response.ContentLength);
-            response.Close();
-            return bResult;
+            // it returns, because the response is closed right after, even when it throws.
+            using (response)
+            {
+                return callbackGet(response, nType, response.ContentLength);
+            }
         }
 
         /// <summary>
@@ -103,12 +104,12 @@ namespace FENRIVIO
 
                 try
                 {
-                    //关联一个字符流到请求流
-                    Stream requestStream = request.GetRequestStream();
-                    //写入网络
-                    requestStream.Write(requestBytes, 0, requestBytes.Length);
-                    //关闭写入流对象
-                    requestStream.Close();
+                    //关联一个字符流到请求流，写入网络后关闭写入流对象
+                    using (Stream requestStream = request.GetRequestStream())
+                    {
+                        //写入网络
+                        requestStream.Write(requestBytes, 0, requestBytes.Length);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -148,17 +149,17 @@ namespace FENRIVIO
 
 
 
-            StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
-            if (callbackPost != null)
+            using (response)
+            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
             {
-                // The handler shares this reader, so anything it reads is missing from the text
-                // returned below. ReadToEnd returns only what is left.
-                callbackPost(reader, response.ContentLength);
+                if (callbackPost != null)
+                {
+                    // The handler shares this reader, so anything it reads is missing from the text
+                    // returned below. ReadToEnd returns only what is left.
+                    callbackPost(reader, response.ContentLength);
+                }
+                return reader.ReadToEnd();
             }
-            string data1 = reader.ReadToEnd();
-            reader.Close();
-            response.Close();
-            return data1;
 
 
         }
@@ -191,18 +192,19 @@ namespace FENRIVIO
             request.KeepAlive = false;
 
             //必须将发送的流全部关闭，才能接收到数据
-            Stream requestStream = request.GetRequestStream();
-            requestStream.Write(requestBytes, 0, requestBytes.Length);
-            requestStream.Close();
+            using (Stream requestStream = request.GetRequestStream())
+            {
+                requestStream.Write(requestBytes, 0, requestBytes.Length);
+            }
 
 
             // Put has no catch, so network errors and error status codes reach the caller as
             // exceptions.
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
-            bool bResult = callbackPut(reader, nType, response.ContentLength);
-            response.Close();
-            return bResult;
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                return callbackPut(reader, nType, response.ContentLength);
+            }
         }
     }
 }

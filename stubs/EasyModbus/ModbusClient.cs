@@ -194,10 +194,12 @@ namespace EasyModbus
                 }
                 return reply;
             }
-            catch (IOException e)
+            catch (IOException)
             {
+                // A dropped link or a reply slower than the read timeout reaches the caller as the
+                // stream's own IOException.
                 Disconnect();
-                throw new ConnectionException(e.Message);
+                throw;
             }
             catch (ObjectDisposedException e)
             {

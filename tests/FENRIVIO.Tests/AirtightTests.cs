@@ -1,5 +1,8 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using TesterDevice;
 using Xunit;
 using ZalleFen;
@@ -26,6 +29,40 @@ namespace FENRIVIO.Tests
                 Airtight closed = new Airtight(type, 0);
                 closed.AirtightInit("127.0.0.1", iPort, 1);
                 Assert.False(closed.Open());
+            }
+        }
+
+        /// <summary>
+        /// A tester that takes the link and drops it: the reads give their failure values, a coil
+        /// read first and a register read first, instead of throwing.
+        /// </summary>
+        [Fact]
+        public void ALinkThatDropsGivesFailureValues()
+        {
+            TcpListener dropping = new TcpListener(IPAddress.Loopback, 0);
+            dropping.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    dropping.AcceptTcpClient().Close();
+                }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                Airtight airtight = new Airtight(7, 0);
+                airtight.AirtightInit("127.0.0.1", ((IPEndPoint)dropping.LocalEndpoint).Port, 1);
+                Assert.True(airtight.Open());
+                FUNCTION_PARAM function = new FUNCTION_PARAM();
+                airtight.GetFunction(ref function);
+                Assert.Equal(new FUNCTION_PARAM(), function);
+                Assert.True(airtight.Open());
+                TEST_PARAM testInfo = new TEST_PARAM { chTest = new TEST_CHANNEL[4] };
+                Assert.Equal(0, airtight.GetTestInfo(ref testInfo));
+            }
+            finally
+            {
+                dropping.Stop();
             }
         }
 
@@ -71,10 +108,13 @@ namespace FENRIVIO.Tests
                 Play(device, sRunning);
                 Assert.True(airtight.GetTestInfo(ref testInfo) > 0);
                 Assert.Equal(0, testInfo.chTest[0].iRecordFlag);
+                // LL28 and SLZ_2 time the progress; the others step it 0.1 a poll.
+                Assert.True(type == 2 || type == 5 || testInfo.fProgressValue > 0);
 
                 Play(device, sFinished);
                 airtight.GetTestInfo(ref testInfo);
                 Assert.Equal(1, testInfo.chTest[0].iRecordFlag);
+                Assert.Equal(100f, testInfo.fProgressValue);
                 Assert.Equal(1, testInfo.chTest[0].ResultFlag);
                 Assert.Equal(1.5f, testInfo.chTest[0].fTestPressure);
                 Assert.Equal(2.0f, testInfo.chTest[0].fLeakAmount);
@@ -85,6 +125,28 @@ namespace FENRIVIO.Tests
                 }
                 airtight.GetTestInfo(ref testInfo);
                 Assert.Equal(0, testInfo.chTest[0].iRecordFlag);
+            }
+        }
+
+        /// <summary>
+        /// SLC models: a result on channel 1 alone is recorded once as well.
+        /// </summary>
+        [Theory]
+        [InlineData(6)]
+        [InlineData(8)]
+        public void SlcRecordsAResultOnAnotherChannelOnce(int type)
+        {
+            using (Device device = new Device(0, false))
+            {
+                Airtight airtight = Open(device, type);
+                TEST_PARAM testInfo = new TEST_PARAM { chTest = new TEST_CHANNEL[4] };
+                Play(device, "coil 212 1");
+                airtight.GetTestInfo(ref testInfo);
+                Play(device, "coil 212 0;coil 61 1");
+                airtight.GetTestInfo(ref testInfo);
+                Assert.Equal(new[] { 0, 1 }, new int[] { testInfo.chTest[0].iRecordFlag, testInfo.chTest[1].iRecordFlag });
+                airtight.GetTestInfo(ref testInfo);
+                Assert.Equal(0, testInfo.chTest[1].iRecordFlag);
             }
         }
 
@@ -107,8 +169,8 @@ namespace FENRIVIO.Tests
         }
 
         /// <summary>
-        /// Whole seconds and distinct values, so that a field read from another's register shows.
-        /// The fields that a model does not keep are left out of the comparison.
+        /// Distinct values, so that a field read from another's register shows, and times with
+        /// tenths. The fields that a model does not keep are left out of the comparison.
         /// </summary>
         [Theory]
         [InlineData(0, "bee")]
@@ -121,7 +183,7 @@ namespace FENRIVIO.Tests
         {
             CONFIG_PARAM config = new CONFIG_PARAM
             {
-                inflationTime = 1, balanceTime = 2, testTime1 = 3, testTime2 = 4, exhaustTime = 5,
+                inflationTime = 1.5f, balanceTime = 2, testTime1 = 3.5f, testTime2 = 4, exhaustTime = 5,
                 bypassTime = 6, delayTime1 = 7, delayTime2 = 8, bigLeakBalanceTime = 9, micLeakBalanceTime = 10,
                 pressureUpperLimit = 11.5f, pressureLowerLimit = 12.5f, balanceUpperLimit = 13, balanceLowerLimit = 14,
                 leakageUpperLimit = 15.25f, leakageLowerLimit = 16.75f, fEquivalentVolume = 17.5f,
@@ -242,6 +304,12 @@ namespace FENRIVIO.Tests
                 GROUP_PARAM groupBack = new GROUP_PARAM();
                 Assert.True(airtight.GetGroup(ref groupBack) > 0);
                 Assert.Equal("气密组A", groupBack.szGroupName);
+
+                // The name field holds 32 bytes; a longer name is cut to them.
+                group.szGroupName = new string('N', 40);
+                Assert.True(airtight.SetGroup(ref group));
+                airtight.GetGroup(ref groupBack);
+                Assert.Equal(new string('N', 32), groupBack.szGroupName);
             }
         }
 

@@ -22,13 +22,18 @@ namespace FENRIVIO.Tests
         {
             form.arrDevParam[0].sDevAddr = "127.0.0.1";
             form.arrDevParam[0].iPort = 1502;
+            form.arrDevParam[1].sDevAddr = "127.0.0.2";
+            form.arrDevParam[1].iPort = 1503;
             Config.saveDevParam(0);
+            Config.saveDevParam(1);
             Config.savePassword("654321");
             Config.saveOperator("张工");
-            form.arrDevParam[0] = new DEVICE_PARAM();
+            form.arrDevParam = new DEVICE_PARAM[2];
             Config.loadConfig();
             Assert.Equal("127.0.0.1", form.arrDevParam[0].sDevAddr);
             Assert.Equal(1502, form.arrDevParam[0].iPort);
+            Assert.Equal("127.0.0.2", form.arrDevParam[1].sDevAddr);
+            Assert.Equal(1503, form.arrDevParam[1].iPort);
             Assert.Equal("654321", form.logonForm.password);
             Assert.Equal("张工", form.strOperator);
         }

@@ -24,8 +24,14 @@ namespace FENRIVIO.Tests
                 Button button = new Button { Bounds = new Rectangle(10, 10, 50, 20) };
                 window.Controls.Add(button);
                 window.Show();
+                float fSize = button.Font.Size;
                 window.ClientSize = new Size(400, 200);
                 Assert.Equal(new Rectangle(20, 20, 100, 40), button.Bounds);
+                Assert.Equal(fSize * 2, button.Font.Size, 2);
+                // Back to its first size, the text is as it was, however often it was resized.
+                window.ClientSize = new Size(300, 150);
+                window.ClientSize = new Size(200, 100);
+                Assert.Equal(fSize, button.Font.Size, 2);
             }
         }
     }
