@@ -21,7 +21,7 @@ namespace FENRIVIO
         /// <summary>
         /// Setting checkStart1/2.Checked raises their CheckedChanged handlers when the value
         /// differs from the box's current state. Those handlers save the same value back and call
-        /// updataScanStart.
+        /// updateScanStart.
         /// </summary>
         public void SetConfig()
         {
@@ -210,7 +210,7 @@ namespace FENRIVIO
             // The setting is persisted before the scan start is updated.
             FormMain.form.arrScanParam[0].bStart = checkStart1.Checked;
             Config.saveScanParam(0);
-            FormMain.form.updataScanStart(0, checkStart1.Checked);
+            FormMain.form.updateScanStart(0, checkStart1.Checked);
         }
 
         private void checkStart2_CheckedChanged(object sender, EventArgs e)
@@ -218,7 +218,7 @@ namespace FENRIVIO
 
             FormMain.form.arrScanParam[1].bStart = checkStart2.Checked;
             Config.saveScanParam(1);
-            FormMain.form.updataScanStart(1, checkStart2.Checked);
+            FormMain.form.updateScanStart(1, checkStart2.Checked);
         }
 
         private void uiButtonSaveCode_Click(object sender, EventArgs e)

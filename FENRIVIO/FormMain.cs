@@ -53,7 +53,7 @@ namespace FENRIVIO
             Config.loadScanner();
             for (int i = 0; i < 2; i++)
             {
-                updataScanStart(i, arrScanParam[i].bStart);
+                updateScanStart(i, arrScanParam[i].bStart);
             }
 
             // 通道1为本程序的气密仪
@@ -67,7 +67,7 @@ namespace FENRIVIO
         /// <summary>
         /// 显示通道的扫码启动状态
         /// </summary>
-        public void updataScanStart(int i, bool bStart)
+        public void updateScanStart(int i, bool bStart)
         {
             arrLblScanStart[i].Text = "扫码启动: " + (bStart ? "开" : "关");
         }

@@ -34,16 +34,16 @@ namespace ZalleFen
 		public override bool Start(bool bStart)
 		{
 			bool ret = false;
-			bool[] iVal = new bool[] { true };
+			bool[] bVal = new bool[] { true };
 
 			// Start and stop are separate coils, and both are pulsed by writing true.
 			if (bStart)
 			{
-				ret = this.easyModbusClient.WriteCoil(540, iVal); // OK
+				ret = this.easyModbusClient.WriteCoil(540, bVal); // OK
 			}
 			else
 			{
-				ret = this.easyModbusClient.WriteCoil(86, iVal); // OK
+				ret = this.easyModbusClient.WriteCoil(86, bVal); // OK
 			}
 			return ret;
 		}

@@ -235,7 +235,7 @@ namespace ZalleFen
         {
             byte[] writeData = ModbusConvert.StructToByteArray<GROUP_PARAM>(group);
             byte[] groupName = System.Text.Encoding.UTF8.GetBytes(group.szGroupName);
-            Buffer.BlockCopy(groupName, 0, writeData, 4, Math.Min(groupName.Length, StructParam.COMMON_NMAE_LENGTH));
+            Buffer.BlockCopy(groupName, 0, writeData, 4, Math.Min(groupName.Length, StructParam.COMMON_NAME_LENGTH));
             bool bRet = easyModbusClient.WriteRegister(0x120, writeData, Marshal.SizeOf(typeof(GROUP_PARAM)));
             return bRet;
         }

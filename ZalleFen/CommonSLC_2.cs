@@ -244,26 +244,26 @@ namespace ZalleFen
         /// </summary>
         public override int GetFunction(ref FUNCTION_PARAM functionInfo)
         {
-            bool[] bRaster = easyModbusClient.ReadCoil(0x01F5, 4);
-            if (bRaster != null && bRaster.Length > 0)
+            bool[] bValue = easyModbusClient.ReadCoil(0x01F5, 4);
+            if (bValue != null && bValue.Length > 0)
             {
-                functionInfo.iRaster = (short)(bRaster[0]?1:0);
-                functionInfo.iVolumeTest = (short)(bRaster[2]?1:0);
+                functionInfo.iRaster = (short)(bValue[0]?1:0);
+                functionInfo.iVolumeTest = (short)(bValue[2]?1:0);
             }
-            bRaster = easyModbusClient.ReadCoil(0x0208, 1);
-            if (bRaster != null && bRaster.Length >= 1)
+            bValue = easyModbusClient.ReadCoil(0x0208, 1);
+            if (bValue != null && bValue.Length >= 1)
             {
-                functionInfo.iStartMode = (short)(bRaster[0]?1:0);
+                functionInfo.iStartMode = (short)(bValue[0]?1:0);
             }
-            int[] bPressureMode = easyModbusClient.ReadRegister(0x02E0, 1, byStructData);
-            if (bPressureMode != null && bPressureMode.Length >= 1)
+            int[] iValue = easyModbusClient.ReadRegister(0x02E0, 1, byStructData);
+            if (iValue != null && iValue.Length >= 1)
             {
-                functionInfo.iPressureMode = (short)bPressureMode[0];
+                functionInfo.iPressureMode = (short)iValue[0];
             }
-            bPressureMode = easyModbusClient.ReadRegister(0x012A, 1, byStructData);
-            if (bPressureMode!=null && bPressureMode.Length>0)
+            iValue = easyModbusClient.ReadRegister(0x012A, 1, byStructData);
+            if (iValue!=null && iValue.Length>0)
             {
-                functionInfo.iModbusSlaveId = (short)bPressureMode[0];
+                functionInfo.iModbusSlaveId = (short)iValue[0];
             }
             return 1;
         }
@@ -273,19 +273,19 @@ namespace ZalleFen
         /// </summary>
         public override bool SetFunction(ref FUNCTION_PARAM functionInfo)
         {
-            bool[] bRaster = new bool[1];
-            bRaster[0] = functionInfo.iRaster == 1 ? true : false;
-            bool bRet = easyModbusClient.WriteCoil(0x01F5, bRaster);
-            bRaster[0] = functionInfo.iStartMode == 1 ? true : false;
-            bRet &= easyModbusClient.WriteCoil(0x0208, bRaster);
-            bRaster[0] = functionInfo.iVolumeTest == 1 ? true : false;
-            bRet &= easyModbusClient.WriteCoil(0x01F7, bRaster);
-            int[] bPressureMode = new int[1];
-            bPressureMode[0] = functionInfo.iPressureMode;
-            bRet &= easyModbusClient.WriteRegister(0x02E0, bPressureMode);
+            bool[] bValue = new bool[1];
+            bValue[0] = functionInfo.iRaster == 1 ? true : false;
+            bool bRet = easyModbusClient.WriteCoil(0x01F5, bValue);
+            bValue[0] = functionInfo.iStartMode == 1 ? true : false;
+            bRet &= easyModbusClient.WriteCoil(0x0208, bValue);
+            bValue[0] = functionInfo.iVolumeTest == 1 ? true : false;
+            bRet &= easyModbusClient.WriteCoil(0x01F7, bValue);
+            int[] iValue = new int[1];
+            iValue[0] = functionInfo.iPressureMode;
+            bRet &= easyModbusClient.WriteRegister(0x02E0, iValue);
 
-            bPressureMode[0] = functionInfo.iModbusSlaveId;
-            bRet &= easyModbusClient.WriteRegister(0x012A, bPressureMode);
+            iValue[0] = functionInfo.iModbusSlaveId;
+            bRet &= easyModbusClient.WriteRegister(0x012A, iValue);
             return bRet; 
         }
         /// <summary>

@@ -55,14 +55,14 @@ namespace ZalleFen
         public override bool Start(bool bStart)
         {
             bool ret = false;
-            bool[] valu = new bool[1] { true };
+            bool[] bValue = new bool[1] { true };
             if (bStart)
             {
-                ret = easyModbusClient.WriteCoil(208, valu);
+                ret = easyModbusClient.WriteCoil(208, bValue);
             }
             else
             {
-                ret = easyModbusClient.WriteCoil(209, valu);
+                ret = easyModbusClient.WriteCoil(209, bValue);
             }
             return ret;
         }
@@ -73,17 +73,17 @@ namespace ZalleFen
         /// </summary>
         private bool GetTestTime()
         {
-            int[] IDList = easyModbusClient.ReadRegister(6, 6, byStructData);
-            if (IDList != null && IDList.Length != 0)
+            int[] getData = easyModbusClient.ReadRegister(6, 6, byStructData);
+            if (getData != null && getData.Length != 0)
             {
                 // These keep the raw register values, without the division by 10 that
                 // GetConfigInfo applies.
-                inflationTime = IDList[0];
-                balanceTime = IDList[1];
-                testTime = IDList[2];
-                exhaustTime = IDList[3];
-                delayTime1 = IDList[4];
-                delayTime2 = IDList[5];
+                inflationTime = getData[0];
+                balanceTime = getData[1];
+                testTime = getData[2];
+                exhaustTime = getData[3];
+                delayTime1 = getData[4];
+                delayTime2 = getData[5];
 
                 totalTime = inflationTime + balanceTime + testTime ;
             }
@@ -97,36 +97,36 @@ namespace ZalleFen
         public override int GetTestInfo(ref TEST_PARAM testInfo)
         {
             GetTestTime();
-            int[] IDList = easyModbusClient.ReadRegister(15, 1, byStructData);
-            if (IDList != null && IDList.Length != 0)
+            int[] getData = easyModbusClient.ReadRegister(15, 1, byStructData);
+            if (getData != null && getData.Length != 0)
             {
-                testInfo.iPressureUnit = (short)IDList[0];
+                testInfo.iPressureUnit = (short)getData[0];
             }
-            IDList = easyModbusClient.ReadRegister(26, 1, byStructData);
-            if (IDList != null && IDList.Length != 0)
+            getData = easyModbusClient.ReadRegister(26, 1, byStructData);
+            if (getData != null && getData.Length != 0)
             {
-                testInfo.iLeakUnit = (short)IDList[0];
+                testInfo.iLeakUnit = (short)getData[0];
             }
             // Four registers hold two floats, channel 0 then channel 1, each with its low word
             // first.
-            IDList = easyModbusClient.ReadRegister(78, 4, byStructData);
-            if (IDList != null && IDList.Length != 0)
+            getData = easyModbusClient.ReadRegister(78, 4, byStructData);
+            if (getData != null && getData.Length != 0)
             {
-                testInfo.chTest[0].fTestPressure = TwoUInt16ToFloat((ushort)IDList[1], (ushort)IDList[0]);
-                testInfo.chTest[1].fTestPressure = TwoUInt16ToFloat((ushort)IDList[3], (ushort)IDList[2]);
+                testInfo.chTest[0].fTestPressure = TwoUInt16ToFloat((ushort)getData[1], (ushort)getData[0]);
+                testInfo.chTest[1].fTestPressure = TwoUInt16ToFloat((ushort)getData[3], (ushort)getData[2]);
             }
-            IDList = easyModbusClient.ReadRegister(292, 4, byStructData);
-            if (IDList != null && IDList.Length != 0)
+            getData = easyModbusClient.ReadRegister(292, 4, byStructData);
+            if (getData != null && getData.Length != 0)
             {
-                testInfo.chTest[0].fLeakAmount = TwoUInt16ToFloat((ushort)IDList[1], (ushort)IDList[0]);
-                testInfo.chTest[1].fLeakAmount = TwoUInt16ToFloat((ushort)IDList[3], (ushort)IDList[2]);
+                testInfo.chTest[0].fLeakAmount = TwoUInt16ToFloat((ushort)getData[1], (ushort)getData[0]);
+                testInfo.chTest[1].fLeakAmount = TwoUInt16ToFloat((ushort)getData[3], (ushort)getData[2]);
             }
             bool[] outputs = easyModbusClient.ReadCoil(210, 1);
             // Two coils per channel: 158/159 are the first result per channel and 174/175 the
             // second. All three reads must succeed.
-            bool[] outputs1 = easyModbusClient.ReadCoil(158, 2);
-            bool[] outputs2 = easyModbusClient.ReadCoil(174, 2);
-            if (outputs != null && outputs.Length != 0 && outputs1 != null && outputs2 != null)
+            bool[] okData = easyModbusClient.ReadCoil(158, 2);
+            bool[] ngData = easyModbusClient.ReadCoil(174, 2);
+            if (outputs != null && outputs.Length != 0 && okData != null && ngData != null)
             {
                 // Unlike the single-channel version, this method does not clear the record flag
                 // here. Once set, it stays set until the caller clears it.
@@ -136,7 +136,7 @@ namespace ZalleFen
                     // finishing sets progress to 100.
                     if (!outputs[0])
                     {
-                        if (outputs1[i] || outputs2[i])
+                        if (okData[i] || ngData[i])
                         {
                             if (testInfo.iWorkStatus == 1)
                             {
@@ -169,11 +169,11 @@ namespace ZalleFen
                 testInfo.iWorkStatus = (short)(outputs[0] ? 1 : 0);
                 for (int i = 0; i < 2; i++)
                 {
-                    if (outputs1[i])
+                    if (okData[i])
                     {
                         testInfo.chTest[i].ResultFlag = 1;
                     }
-                    else if (outputs2[i])
+                    else if (ngData[i])
                     {
                         testInfo.chTest[i].ResultFlag = 2;
                     }
@@ -193,26 +193,26 @@ namespace ZalleFen
         public override int GetConfigInfo(ref CONFIG_PARAM configInfo)
         {
             // The register block layout is the same as in CommonSLZ_1. The times are in tenths.
-            int[] IDList = easyModbusClient.ReadRegister(6, 23, byStructData);
-            if (IDList != null && IDList.Length != 0)
+            int[] getData = easyModbusClient.ReadRegister(6, 23, byStructData);
+            if (getData != null && getData.Length != 0)
             {
-                configInfo.inflationTime = IDList[0] / 10f;
-                configInfo.balanceTime = IDList[1] / 10f;
-                configInfo.testTime1 = IDList[2] / 10f;
-                configInfo.exhaustTime = IDList[3] / 10f;
-                configInfo.delayTime1 = IDList[4] / 10f;
-                configInfo.delayTime2 = IDList[5] / 10f;
-                configInfo.leakageUpperLimit = TwoUInt16ToFloat((ushort)IDList[7], (ushort)IDList[6]);
-                configInfo.bypassTime = IDList[8] / 10f;
-                configInfo.pressureUnit = IDList[9];
-                configInfo.pressureUpperLimit = TwoUInt16ToFloat((ushort)IDList[11], (ushort)IDList[10]);
-                configInfo.pressureLowerLimit = TwoUInt16ToFloat((ushort)IDList[13], (ushort)IDList[12]);
-                configInfo.balanceUpperLimit = TwoUInt16ToFloat((ushort)IDList[15], (ushort)IDList[14]);
-                configInfo.balanceLowerLimit = TwoUInt16ToFloat((ushort)IDList[17], (ushort)IDList[16]);
-                configInfo.leakageLowerLimit = TwoUInt16ToFloat((ushort)IDList[19], (ushort)IDList[18]);
-                configInfo.leakageUnit = IDList[20];
-                configInfo.fEquivalentVolume = TwoUInt16ToFloat((ushort)IDList[22], (ushort)IDList[21]);
-                return IDList.Length;
+                configInfo.inflationTime = getData[0] / 10f;
+                configInfo.balanceTime = getData[1] / 10f;
+                configInfo.testTime1 = getData[2] / 10f;
+                configInfo.exhaustTime = getData[3] / 10f;
+                configInfo.delayTime1 = getData[4] / 10f;
+                configInfo.delayTime2 = getData[5] / 10f;
+                configInfo.leakageUpperLimit = TwoUInt16ToFloat((ushort)getData[7], (ushort)getData[6]);
+                configInfo.bypassTime = getData[8] / 10f;
+                configInfo.pressureUnit = getData[9];
+                configInfo.pressureUpperLimit = TwoUInt16ToFloat((ushort)getData[11], (ushort)getData[10]);
+                configInfo.pressureLowerLimit = TwoUInt16ToFloat((ushort)getData[13], (ushort)getData[12]);
+                configInfo.balanceUpperLimit = TwoUInt16ToFloat((ushort)getData[15], (ushort)getData[14]);
+                configInfo.balanceLowerLimit = TwoUInt16ToFloat((ushort)getData[17], (ushort)getData[16]);
+                configInfo.leakageLowerLimit = TwoUInt16ToFloat((ushort)getData[19], (ushort)getData[18]);
+                configInfo.leakageUnit = getData[20];
+                configInfo.fEquivalentVolume = TwoUInt16ToFloat((ushort)getData[22], (ushort)getData[21]);
+                return getData.Length;
             }
             else
             {
@@ -226,95 +226,95 @@ namespace ZalleFen
         /// </summary>
         public override bool SetConfigInfo(ref CONFIG_PARAM configInfo)
         {
-            int[] IDList = new int[23];
-            IDList[0] = (int)(configInfo.inflationTime * 10);
-            IDList[1] = (int)(configInfo.balanceTime * 10);
-            IDList[2] = (int)(configInfo.testTime1 * 10);
-            IDList[3] = (int)(configInfo.exhaustTime * 10);
-            IDList[4] = (int)(configInfo.delayTime1 * 10);
-            IDList[5] = (int)(configInfo.delayTime2 * 10);
-            Byte[] data1 = BitConverter.GetBytes(configInfo.leakageUpperLimit);
-            IDList[6] = BitConverter.ToUInt16(data1, 0);
-            IDList[7] = BitConverter.ToUInt16(data1, 2);
-            IDList[8] = (int)(configInfo.bypassTime * 10);
-            IDList[9] = configInfo.pressureUnit;
-            data1 = BitConverter.GetBytes(configInfo.pressureUpperLimit);
-            IDList[10] = BitConverter.ToUInt16(data1, 0);
-            IDList[11] = BitConverter.ToUInt16(data1, 2);
-            data1 = BitConverter.GetBytes(configInfo.pressureLowerLimit);
-            IDList[12] = BitConverter.ToUInt16(data1, 0);
-            IDList[13] = BitConverter.ToUInt16(data1, 2);
-            data1 = BitConverter.GetBytes(configInfo.balanceUpperLimit);
-            IDList[14] = BitConverter.ToUInt16(data1, 0);
-            IDList[15] = BitConverter.ToUInt16(data1, 2);
-            data1 = BitConverter.GetBytes(configInfo.balanceLowerLimit);
-            IDList[16] = BitConverter.ToUInt16(data1, 0);
-            IDList[17] = BitConverter.ToUInt16(data1, 2);
-            data1 = BitConverter.GetBytes(configInfo.leakageLowerLimit);
-            IDList[18] = BitConverter.ToUInt16(data1, 0);
-            IDList[19] = BitConverter.ToUInt16(data1, 2);
-            IDList[20] = configInfo.leakageUnit;
-            data1 = BitConverter.GetBytes(configInfo.fEquivalentVolume);
-            IDList[21] = BitConverter.ToUInt16(data1, 0);
-            IDList[22] = BitConverter.ToUInt16(data1, 2);
-            return easyModbusClient.WriteRegister(6, IDList);
+            int[] writeData = new int[23];
+            writeData[0] = (int)(configInfo.inflationTime * 10);
+            writeData[1] = (int)(configInfo.balanceTime * 10);
+            writeData[2] = (int)(configInfo.testTime1 * 10);
+            writeData[3] = (int)(configInfo.exhaustTime * 10);
+            writeData[4] = (int)(configInfo.delayTime1 * 10);
+            writeData[5] = (int)(configInfo.delayTime2 * 10);
+            Byte[] byData = BitConverter.GetBytes(configInfo.leakageUpperLimit);
+            writeData[6] = BitConverter.ToUInt16(byData, 0);
+            writeData[7] = BitConverter.ToUInt16(byData, 2);
+            writeData[8] = (int)(configInfo.bypassTime * 10);
+            writeData[9] = configInfo.pressureUnit;
+            byData = BitConverter.GetBytes(configInfo.pressureUpperLimit);
+            writeData[10] = BitConverter.ToUInt16(byData, 0);
+            writeData[11] = BitConverter.ToUInt16(byData, 2);
+            byData = BitConverter.GetBytes(configInfo.pressureLowerLimit);
+            writeData[12] = BitConverter.ToUInt16(byData, 0);
+            writeData[13] = BitConverter.ToUInt16(byData, 2);
+            byData = BitConverter.GetBytes(configInfo.balanceUpperLimit);
+            writeData[14] = BitConverter.ToUInt16(byData, 0);
+            writeData[15] = BitConverter.ToUInt16(byData, 2);
+            byData = BitConverter.GetBytes(configInfo.balanceLowerLimit);
+            writeData[16] = BitConverter.ToUInt16(byData, 0);
+            writeData[17] = BitConverter.ToUInt16(byData, 2);
+            byData = BitConverter.GetBytes(configInfo.leakageLowerLimit);
+            writeData[18] = BitConverter.ToUInt16(byData, 0);
+            writeData[19] = BitConverter.ToUInt16(byData, 2);
+            writeData[20] = configInfo.leakageUnit;
+            byData = BitConverter.GetBytes(configInfo.fEquivalentVolume);
+            writeData[21] = BitConverter.ToUInt16(byData, 0);
+            writeData[22] = BitConverter.ToUInt16(byData, 2);
+            return easyModbusClient.WriteRegister(6, writeData);
         }
         public override int GetGroupId()
         {
-            int[] IDList = easyModbusClient.ReadRegister(603, 1, byStructData);
-            if (IDList != null && IDList.Length != 0)
+            int[] getData = easyModbusClient.ReadRegister(603, 1, byStructData);
+            if (getData != null && getData.Length != 0)
             {
-                return IDList[0];
+                return getData[0];
             }
             return -1;
         }
         public override bool SetGroupId(int iId)
         {
-            int[] IDList = new int[1] { iId };
-            return easyModbusClient.WriteRegister(603, IDList);
+            int[] setId = new int[1] { iId };
+            return easyModbusClient.WriteRegister(603, setId);
         }
 
         public override int GetFunction(ref FUNCTION_PARAM functionInfo)
         {
-            bool[] IDList = easyModbusClient.ReadCoil(502, 1);
-            if (IDList != null && IDList.Length != 0)
+            bool[] bValue = easyModbusClient.ReadCoil(502, 1);
+            if (bValue != null && bValue.Length != 0)
             {
-                functionInfo.iRaster = (short)(IDList[0] ? 1 : 0);
+                functionInfo.iRaster = (short)(bValue[0] ? 1 : 0);
             }
-            IDList = easyModbusClient.ReadCoil(519, 1);
-            if (IDList != null && IDList.Length >= 1)
+            bValue = easyModbusClient.ReadCoil(519, 1);
+            if (bValue != null && bValue.Length >= 1)
             {
-                functionInfo.iStartMode = (short)(IDList[0] ? 1 : 0);
+                functionInfo.iStartMode = (short)(bValue[0] ? 1 : 0);
             }
-            IDList = easyModbusClient.ReadCoil(537, 1);
-            if (IDList != null && IDList.Length >= 1)
+            bValue = easyModbusClient.ReadCoil(537, 1);
+            if (bValue != null && bValue.Length >= 1)
             {
-                functionInfo.iVolumeTest = (short)(IDList[0] ? 1 : 0);
+                functionInfo.iVolumeTest = (short)(bValue[0] ? 1 : 0);
             }
-            IDList = easyModbusClient.ReadCoil(576, 1);
-            if (IDList != null && IDList.Length >= 1)
+            bValue = easyModbusClient.ReadCoil(576, 1);
+            if (bValue != null && bValue.Length >= 1)
             {
-                functionInfo.iPressureMode = (short)(IDList[0] ? 1 : 0);
+                functionInfo.iPressureMode = (short)(bValue[0] ? 1 : 0);
             }
-            int[] outputs = easyModbusClient.ReadRegister(648, 1, byStructData);
-            if (outputs != null && outputs.Length != 0)
+            int[] getData = easyModbusClient.ReadRegister(648, 1, byStructData);
+            if (getData != null && getData.Length != 0)
             {
-                functionInfo.iModbusSlaveId = (short)outputs[0];
+                functionInfo.iModbusSlaveId = (short)getData[0];
             }
             return 1;
         }
         public override bool SetFunction(ref FUNCTION_PARAM functionInfo)
         {
-            bool[] valu = new bool[1] { functionInfo.iRaster == 1 ? true : false };
-            bool bRet = easyModbusClient.WriteCoil(502, valu);
-            valu[0] = functionInfo.iStartMode == 1 ? true : false;
-            bRet &= easyModbusClient.WriteCoil(519, valu);
-            valu[0] = functionInfo.iVolumeTest == 1 ? true : false;
-            bRet &= easyModbusClient.WriteCoil(537, valu);
-            valu[0] = functionInfo.iPressureMode == 1 ? true : false;
-            bRet &= easyModbusClient.WriteCoil(576, valu);
-            int[] valu1 = new int[1] { functionInfo.iModbusSlaveId };
-            return easyModbusClient.WriteRegister(648, valu1) && bRet;
+            bool[] bValue = new bool[1] { functionInfo.iRaster == 1 ? true : false };
+            bool bRet = easyModbusClient.WriteCoil(502, bValue);
+            bValue[0] = functionInfo.iStartMode == 1 ? true : false;
+            bRet &= easyModbusClient.WriteCoil(519, bValue);
+            bValue[0] = functionInfo.iVolumeTest == 1 ? true : false;
+            bRet &= easyModbusClient.WriteCoil(537, bValue);
+            bValue[0] = functionInfo.iPressureMode == 1 ? true : false;
+            bRet &= easyModbusClient.WriteCoil(576, bValue);
+            int[] iValue = new int[1] { functionInfo.iModbusSlaveId };
+            return easyModbusClient.WriteRegister(648, iValue) && bRet;
         }
         /// <summary>
         /// Coils 529 and 530 hold the enable flag for each channel. The method returns null on a

@@ -25,7 +25,7 @@ namespace ZalleFen
         /// <summary>
         /// 名字长度
         /// </summary>
-        public const int COMMON_NMAE_LENGTH = 32;
+        public const int COMMON_NAME_LENGTH = 32;
 
         /// <summary>
         /// 名字最大长度
@@ -167,7 +167,7 @@ namespace ZalleFen
     public struct GROUP_PARAM
     {
         public int iGroupNo;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = StructParam.COMMON_NMAE_LENGTH)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = StructParam.COMMON_NAME_LENGTH)]
         public string szGroupName;
     }
 }
