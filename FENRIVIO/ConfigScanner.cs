@@ -40,7 +40,7 @@ namespace FENRIVIO
             cmbScanType.SelectedIndex = scanType;
 
             // Plain and industrial serial scanners both use the serial settings.
-            if (scanType == 0 || scanType == 1)
+            if (scanType == (int)SCANNER_TYPE.COMMON || scanType == (int)SCANNER_TYPE.INDUSTRY_COM)
             {//串口
                 CH1CodeBaud.Text = FormMain.form.arrScannerObj[0].iBaudrate + "";
                 CH1CodePort.Text = FormMain.form.arrScannerObj[0].sPort;
@@ -49,7 +49,7 @@ namespace FENRIVIO
                 CH2CodePort.Text = FormMain.form.arrScannerObj[1].sPort;
 
             }
-            else if (scanType == 2)
+            else if (scanType == (int)SCANNER_TYPE.INDUSTRY_NETWORK)
             {//网络
                 textIP1.Text = FormMain.form.arrScannerObj[0].sIpaddr;
                 textPort1.Text = FormMain.form.arrScannerObj[0].iPort + "";
@@ -219,7 +219,7 @@ namespace FENRIVIO
             // cmbScanNum_SelectedIndexChanged, which saves the count.
             cmbScanNum.SelectedIndex = scanNum - 1;
 
-            if (scanType == 0 || scanType == 1)
+            if (scanType == (int)SCANNER_TYPE.COMMON || scanType == (int)SCANNER_TYPE.INDUSTRY_COM)
             {//串口
                 uiGroupCom1.Visible = true;
                 // The second box appears only when two scanners are selected.
@@ -230,7 +230,7 @@ namespace FENRIVIO
                 // serial types.
                 CH1CodeRefresh.Visible = true;
             }
-            else if (scanType == 2)
+            else if (scanType == (int)SCANNER_TYPE.INDUSTRY_NETWORK)
             {//网络
                 uiGroupNetwork1.Visible = true;
                 uiGroupNetwork2.Visible = cmbScanNum.SelectedIndex == 1;
