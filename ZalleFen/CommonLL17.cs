@@ -252,32 +252,23 @@ namespace ZalleFen
 		public override bool SetFunction(ref FUNCTION_PARAM functionInfo)
 		{
 			bool[] bitWrite = new bool[2];
-			if (bitWrite != null && bitWrite.Length >= 2)
-			{
-				bitWrite[0] = functionInfo.iRaster == 1 ? true : false;
-				bitWrite[1] = functionInfo.iStartMode == 2 ? true : false;
-			}
+			bitWrite[0] = functionInfo.iRaster == 1;
+			bitWrite[1] = functionInfo.iStartMode == 2;
 
 			bool bRet = this.easyModbusClient.WriteCoil(580, bitWrite);
 
 			bitWrite = new bool[8];
-			if (bitWrite != null && bitWrite.Length >= 8)
-			{
-				// Pressure mode takes two coils, set one-hot from the value 0 or 1.
-				bitWrite[0] = functionInfo.iPressureMode == 0 ? true : false;
-				bitWrite[1] = functionInfo.iPressureMode == 1 ? true : false;
-				bitWrite[2] = functionInfo.iVolumeTest == 1 ? true : false;
-				bitWrite[6] = functionInfo.iStartMode == 1 ? true : false;
-				bitWrite[7] = functionInfo.iMultipleTest == 1 ? true : false;
-			}
+			// Pressure mode takes two coils, set one-hot from the value 0 or 1.
+			bitWrite[0] = functionInfo.iPressureMode == 0;
+			bitWrite[1] = functionInfo.iPressureMode == 1;
+			bitWrite[2] = functionInfo.iVolumeTest == 1;
+			bitWrite[6] = functionInfo.iStartMode == 1;
+			bitWrite[7] = functionInfo.iMultipleTest == 1;
 
 			bRet &= this.easyModbusClient.WriteCoil(604, bitWrite);
 
 			int[] RegWrite = new int[1];
-			if (RegWrite != null && RegWrite.Length > 0)
-			{
-				RegWrite[0] = functionInfo.iModbusSlaveId;
-			}
+			RegWrite[0] = functionInfo.iModbusSlaveId;
 
 			// The same one-element buffer is reused for three writes, and any failed write makes
 			// the result false.

@@ -110,7 +110,7 @@ namespace ZalleFen
                 this.totalTime = this.inflationTime + this.balanceTime + this.testTime;
             }
 
-            this.curTime = DateTimeOffset.UtcNow.ToUniversalTime().ToUnixTimeMilliseconds();
+            this.curTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             return this.operateResult.IsSuccess;
         }
 
@@ -131,7 +131,7 @@ namespace ZalleFen
                 // state.
                 if (ReadData[1034] == 2 && ReadData[1034] != testInfo.iWorkStatus)
                 {
-                    this.startTime = DateTimeOffset.UtcNow.ToUniversalTime().ToUnixTimeMilliseconds();
+                    this.startTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                 }
             
                 if (ReadData[1034] != 0 && ReadData[1041] == 0)
@@ -261,8 +261,7 @@ namespace ZalleFen
 
         public override bool SetGroupId(int iId)
         {
-            short shortGroup = (short)iId;
-            this.operateResult = this.modbusClient.Write("1000", shortGroup);
+            this.operateResult = this.modbusClient.Write("1000", (short)iId);
             return this.operateResult.IsSuccess;
         }
 
@@ -291,8 +290,8 @@ namespace ZalleFen
             if (this.operateResult.IsSuccess)
             {
                 // Each version is shown as two 4-digit hex words, higher register first.
-                version.sSoftWareVersion = (ReadData[361]).ToString("X4") + (ReadData[360]).ToString("X4");
-                version.sHardWareVersion = (ReadData[363]).ToString("X4") + (ReadData[362]).ToString("X4");
+                version.sSoftWareVersion = ReadData[361].ToString("X4") + ReadData[360].ToString("X4");
+                version.sHardWareVersion = ReadData[363].ToString("X4") + ReadData[362].ToString("X4");
                 return 1;
             }
 

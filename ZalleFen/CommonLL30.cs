@@ -39,7 +39,7 @@ namespace ZalleFen
         {
             bool bRet = false;
             bool[] bValue = { true };
-            if (bStart == true)
+            if (bStart)
             {
                 bRet = easyModbusClient.WriteCoil(0, bValue);
             }
@@ -83,7 +83,6 @@ namespace ZalleFen
             int[] getData = easyModbusClient.ReadRegister(0x100, Marshal.SizeOf(typeof(TEST_PARAM_LL30))/2, byStructData);
             if (getData != null && getData.Length > 0)
             {
-                Buffer.BlockCopy(byStructData, 0, byStructData, 0, Marshal.SizeOf(typeof(TEST_PARAM_LL30)));
                 // The struct layout must match the device's register order byte for byte. Changing
                 // a field's type or order shifts every field after it.
                 testLL30 = ModbusConvert.ByteArrayToStruct<TEST_PARAM_LL30>(byStructData);
@@ -101,7 +100,6 @@ namespace ZalleFen
             int[] getData = easyModbusClient.ReadRegister(iAddr, Marshal.SizeOf(typeof(CONFIG_PARAM_LL30))/2, byStructData);
             if (getData != null && getData.Length > 0)
             {
-                Buffer.BlockCopy(byStructData, 0, byStructData, 0, Marshal.SizeOf(typeof(CONFIG_PARAM_LL30)));
                 configInfo = ModbusConvert.ByteArrayToStruct<CONFIG_PARAM_LL30>(byStructData);
                 return getData.Length;
             }
@@ -114,35 +112,31 @@ namespace ZalleFen
             int iAddr = 0x140 + ((configInfo.iStepNo - 1) * Marshal.SizeOf(typeof(CONFIG_PARAM_LL30)));
             byte[] writeData = ModbusConvert.StructToByteArray<CONFIG_PARAM_LL30>(configInfo);
             // The length passed is in bytes, the full struct size.
-            bool bRet = easyModbusClient.WriteRegister(iAddr, writeData, Marshal.SizeOf(typeof(CONFIG_PARAM_LL30)));
-            return bRet;
+            return easyModbusClient.WriteRegister(iAddr, writeData, Marshal.SizeOf(typeof(CONFIG_PARAM_LL30)));
         }
         /// <summary>
         /// Returns -1 when the read fails, so callers can tell a failure apart from group 0.
         /// </summary>
         public override int GetGroupId()
         {
-            int id = -1;
             int[] getData = easyModbusClient.ReadRegister(100, 1, byStructData);
             if (getData != null && getData.Length > 0)
             {
                 return getData[0];
             }
-            return id;
+            return -1;
         }
         public override bool SetGroupId(int iId)
         {
             int[] setId = new int[1];
             setId[0] = iId;
-            bool bRet = easyModbusClient.WriteRegister(100, setId);
-            return bRet;
+            return easyModbusClient.WriteRegister(100, setId);
         }
         public override int GetFunction(ref FUNCTION_PARAM functionInfo)
         {
             int[] getData = easyModbusClient.ReadRegister(0xF0, Marshal.SizeOf(typeof(FUNCTION_PARAM))/2, byStructData);
             if (getData != null && getData.Length > 0)
             {
-                Buffer.BlockCopy(byStructData, 0, byStructData, 0, Marshal.SizeOf(typeof(FUNCTION_PARAM)));
                 functionInfo = ModbusConvert.ByteArrayToStruct<FUNCTION_PARAM>(byStructData);
                 return getData.Length;
             }
@@ -151,8 +145,7 @@ namespace ZalleFen
         public override bool SetFunction(ref FUNCTION_PARAM functionInfo)
         {
             byte[] writeData = ModbusConvert.StructToByteArray<FUNCTION_PARAM>(functionInfo);
-            bool bRet = easyModbusClient.WriteRegister(0xF0, writeData, Marshal.SizeOf(typeof(FUNCTION_PARAM)));
-            return bRet;
+            return easyModbusClient.WriteRegister(0xF0, writeData, Marshal.SizeOf(typeof(FUNCTION_PARAM)));
         }
 
         public override int GetVersion(ref VERSION_PARAM version)
@@ -160,7 +153,6 @@ namespace ZalleFen
             int[] getData = easyModbusClient.ReadRegister(200, Marshal.SizeOf(typeof(VERSION_PARAM))/2, byStructData);
             if(getData != null && getData.Length>0)
             {
-                Buffer.BlockCopy(byStructData, 0, byStructData, 0, Marshal.SizeOf(typeof(VERSION_PARAM)));
                 version = ModbusConvert.ByteArrayToStruct<VERSION_PARAM>(byStructData);
                 return getData.Length;
             }
@@ -172,20 +164,18 @@ namespace ZalleFen
         /// </summary>
         public override int GetLanguage()
         {
-            int id = 0;
             int[] getData = easyModbusClient.ReadRegister(101, 1, byStructData);
             if (getData != null && getData.Length > 0)
             {
                 return getData[0];
             }
-            return id;
+            return 0;
         }
         public override bool SetLanguage(int iLanguage)
         {
             int[] setId = new int[1];
             setId[0] = iLanguage;
-            bool bRet = easyModbusClient.WriteRegister(101, setId);
-            return bRet;
+            return easyModbusClient.WriteRegister(101, setId);
         }
 
 
@@ -194,7 +184,6 @@ namespace ZalleFen
             int[] getData = easyModbusClient.ReadRegister(0x00E0, Marshal.SizeOf(typeof(PASSWORD_PARAM)) / 2, byStructData);
             if (getData != null && getData.Length > 0)
             {
-                Buffer.BlockCopy(byStructData, 0, byStructData, 0, Marshal.SizeOf(typeof(PASSWORD_PARAM)));
                 password = ModbusConvert.ByteArrayToStruct<PASSWORD_PARAM>(byStructData);
                 return getData.Length;
             }
@@ -203,8 +192,7 @@ namespace ZalleFen
         public override bool SetPassword(ref PASSWORD_PARAM password)
         {
             byte[] writeData = ModbusConvert.StructToByteArray<PASSWORD_PARAM>(password);
-            bool bRet = easyModbusClient.WriteRegister(0x00E0, writeData, Marshal.SizeOf(typeof(PASSWORD_PARAM)));
-            return bRet;
+            return easyModbusClient.WriteRegister(0x00E0, writeData, Marshal.SizeOf(typeof(PASSWORD_PARAM)));
         }
 
         /// <summary>
@@ -216,12 +204,9 @@ namespace ZalleFen
             int[] getData = easyModbusClient.ReadRegister(0x120, Marshal.SizeOf(typeof(GROUP_PARAM)) / 2, byStructData);
             if (getData != null && getData.Length > 0)
             {
-                Buffer.BlockCopy(byStructData, 0, byStructData, 0, Marshal.SizeOf(typeof(GROUP_PARAM)));
                 group = ModbusConvert.ByteArrayToStruct<GROUP_PARAM>(byStructData);
                 // Offset 4 and length 32 must match where the name sits in the struct layout.
-                string groupName = System.Text.Encoding.UTF8.GetString(byStructData,4,32);
-                groupName = groupName.TrimEnd('\0');
-                group.szGroupName = groupName;
+                group.szGroupName = System.Text.Encoding.UTF8.GetString(byStructData, 4, StructParam.COMMON_NAME_LENGTH).TrimEnd('\0');
                 return getData.Length;
             }
             return 0;
@@ -236,8 +221,7 @@ namespace ZalleFen
             byte[] writeData = ModbusConvert.StructToByteArray<GROUP_PARAM>(group);
             byte[] groupName = System.Text.Encoding.UTF8.GetBytes(group.szGroupName);
             Buffer.BlockCopy(groupName, 0, writeData, 4, Math.Min(groupName.Length, StructParam.COMMON_NAME_LENGTH));
-            bool bRet = easyModbusClient.WriteRegister(0x120, writeData, Marshal.SizeOf(typeof(GROUP_PARAM)));
-            return bRet;
+            return easyModbusClient.WriteRegister(0x120, writeData, Marshal.SizeOf(typeof(GROUP_PARAM)));
         }
         /// <summary>
         /// The coil values are discarded; the method returns 0 when the read fails.
@@ -252,8 +236,7 @@ namespace ZalleFen
         }
         public override int setCoil(int nType, bool[] bValue)
         {
-            bool bRet = easyModbusClient.WriteCoil(nType, bValue);
-            if(bRet == false)
+            if (!easyModbusClient.WriteCoil(nType, bValue))
             {
                 return 0;
             }
@@ -277,8 +260,7 @@ namespace ZalleFen
         /// </summary>
         public override bool setRegister(int nType, int nLen, byte[] byData)
         {
-            bool bRet = easyModbusClient.WriteRegister(nType, byData, nLen);
-            return bRet;
+            return easyModbusClient.WriteRegister(nType, byData, nLen);
         }
     }
 }

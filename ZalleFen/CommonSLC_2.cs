@@ -32,7 +32,7 @@ namespace ZalleFen
         {
             bool bRet = false;
             bool[] bValue = { true };
-            if (bStart == true)
+            if (bStart)
             {
                 // Start pulses coil 0x00D2 and stop pulses coil 0x00D3. Both are driven by writing
                 // true.
@@ -215,28 +215,25 @@ namespace ZalleFen
             byData = BitConverter.GetBytes(configInfo.leakageLowerLimit);
             writeData[19] = BitConverter.ToUInt16(byData, 0);
             writeData[20] = BitConverter.ToUInt16(byData, 2);
-            bool bRet = easyModbusClient.WriteRegister(6, writeData);
-            return bRet;
+            return easyModbusClient.WriteRegister(6, writeData);
         }
         /// <summary>
         /// Returns -1 when the read fails.
         /// </summary>
         public override int GetGroupId()
         {
-            int id = -1;
             int[] getData = easyModbusClient.ReadRegister(0x025B, 1, byStructData);
             if (getData != null && getData.Length > 0)
             {
                 return getData[0];
             }
-            return id;
+            return -1;
         }
         public override bool SetGroupId(int iId)
         {
             int[] setId = new int[1];
             setId[0] = iId;
-            bool bRet = easyModbusClient.WriteRegister(0x025B, setId);
-            return bRet;
+            return easyModbusClient.WriteRegister(0x025B, setId);
         }
         /// <summary>
         /// Reads four coils from 0x01F5. Index 0 is the raster and index 2 (0x01F7) is the volume
@@ -274,11 +271,11 @@ namespace ZalleFen
         public override bool SetFunction(ref FUNCTION_PARAM functionInfo)
         {
             bool[] bValue = new bool[1];
-            bValue[0] = functionInfo.iRaster == 1 ? true : false;
+            bValue[0] = functionInfo.iRaster == 1;
             bool bRet = easyModbusClient.WriteCoil(0x01F5, bValue);
-            bValue[0] = functionInfo.iStartMode == 1 ? true : false;
+            bValue[0] = functionInfo.iStartMode == 1;
             bRet &= easyModbusClient.WriteCoil(0x0208, bValue);
-            bValue[0] = functionInfo.iVolumeTest == 1 ? true : false;
+            bValue[0] = functionInfo.iVolumeTest == 1;
             bRet &= easyModbusClient.WriteCoil(0x01F7, bValue);
             int[] iValue = new int[1];
             iValue[0] = functionInfo.iPressureMode;
@@ -317,8 +314,7 @@ namespace ZalleFen
         }
         public override int setCoil(int nType, bool[] bValue)
         {
-            bool bRet = easyModbusClient.WriteCoil(nType, bValue);
-            if (bRet == false)
+            if (!easyModbusClient.WriteCoil(nType, bValue))
             {
                 return 0;
             }
@@ -338,8 +334,7 @@ namespace ZalleFen
         }
         public override bool setRegister(int nType, int nLen, byte[] byData)
         {
-            bool bRet = easyModbusClient.WriteRegister(nType, byData, nLen);
-            return bRet;
+            return easyModbusClient.WriteRegister(nType, byData, nLen);
         }
     }
 }

@@ -267,13 +267,13 @@ namespace ZalleFen
         /// </summary>
         public override bool SetFunction(ref FUNCTION_PARAM functionInfo)
         {
-            bool[] bValue = new bool[1] { functionInfo.iRaster == 1 ? true : false };
+            bool[] bValue = new bool[1] { functionInfo.iRaster == 1 };
             bool bRet = easyModbusClient.WriteCoil(502, bValue);
-            bValue[0] = functionInfo.iStartMode == 1 ? true : false;
+            bValue[0] = functionInfo.iStartMode == 1;
             bRet &= easyModbusClient.WriteCoil(519, bValue);
-            bValue[0] = functionInfo.iVolumeTest == 1 ? true : false;
+            bValue[0] = functionInfo.iVolumeTest == 1;
             bRet &= easyModbusClient.WriteCoil(537, bValue);
-            bValue[0] = functionInfo.iPressureMode == 1 ? true : false;
+            bValue[0] = functionInfo.iPressureMode == 1;
             bRet &= easyModbusClient.WriteCoil(576, bValue);
             int[] iValue = new int[1] { functionInfo.iModbusSlaveId };
             return easyModbusClient.WriteRegister(648, iValue) && bRet;

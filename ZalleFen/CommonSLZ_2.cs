@@ -90,7 +90,7 @@ namespace ZalleFen
             
             // The timestamp is taken even when the read fails, so progress keeps advancing against
             // the old totalTime.
-            curTime = DateTimeOffset.UtcNow.ToUniversalTime().ToUnixTimeMilliseconds();
+            curTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             return true;
         } 
 
@@ -152,7 +152,7 @@ namespace ZalleFen
                     if (testInfo.iWorkStatus == 0)
                     {
                         // The start time is latched only on the transition from idle to running.
-                        startTime = DateTimeOffset.UtcNow.ToUniversalTime().ToUnixTimeMilliseconds();
+                        startTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                     }
                     // This divides milliseconds by the summed raw timing values. For example, 5000
                     // ms over a total of 50 gives 100. If all three times read 0, the float
@@ -305,13 +305,13 @@ namespace ZalleFen
         }
         public override bool SetFunction(ref FUNCTION_PARAM functionInfo)
         {
-            bool[] bValue = new bool[1] { functionInfo.iRaster == 1 ? true : false };
+            bool[] bValue = new bool[1] { functionInfo.iRaster == 1 };
             bool bRet = easyModbusClient.WriteCoil(502, bValue);
-            bValue[0] = functionInfo.iStartMode == 1 ? true : false;
+            bValue[0] = functionInfo.iStartMode == 1;
             bRet &= easyModbusClient.WriteCoil(519, bValue);
-            bValue[0] = functionInfo.iVolumeTest == 1 ? true : false;
+            bValue[0] = functionInfo.iVolumeTest == 1;
             bRet &= easyModbusClient.WriteCoil(537, bValue);
-            bValue[0] = functionInfo.iPressureMode == 1 ? true : false;
+            bValue[0] = functionInfo.iPressureMode == 1;
             bRet &= easyModbusClient.WriteCoil(576, bValue);
             int[] iValue = new int[1] { functionInfo.iModbusSlaveId };
             return easyModbusClient.WriteRegister(648, iValue) && bRet;

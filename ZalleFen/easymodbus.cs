@@ -69,9 +69,7 @@ namespace ZalleFen
         {
             try
             {
-                bool[] result;
-                result = easyModbus.ReadCoils(nAddr, nValue);
-                return result;
+                return easyModbus.ReadCoils(nAddr, nValue);
             }
             catch (EasyModbus.Exceptions.ConnectionException e)
             {
@@ -134,7 +132,7 @@ namespace ZalleFen
 
             for (int i = 0; i < nCount; i++)
             {
-                iVal[i] = (int)byData[i * 2] * 256 + byData[i * 2 + 1];
+                iVal[i] = byData[i * 2] * 256 + byData[i * 2 + 1];
             }
 
             try
