@@ -36,7 +36,7 @@ namespace FENRIVIO
             this.configParam = new ZalleFen.CONFIG_PARAM();
             // The loop runs until bExit is set; it reconnects while bStatus is false and polls
             // test results while it is true, pausing 100 ms between passes.
-            Task.Run(new Action(MonitorLoop));
+            Task.Run(MonitorLoop);
 
         }
 

@@ -76,11 +76,10 @@ namespace FENRIVIO
         public static string Post(string data, string uri, CallbackPost callbackPost)
         {
            
-            string completeUri = uri;
             // This setting is process-wide and affects every later request, not just this one.
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             //开始设置HttpWebRequest
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(completeUri);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
             request.Method = "POST";
             request.ContentType = "application/json";
             request.MaximumAutomaticRedirections = 1;
@@ -135,15 +134,8 @@ namespace FENRIVIO
             }
             catch (Exception ex)
             {
-                if (ex != null)
-                {
-                    FileLogger.Log("接受失败:" + ex.Message, LogLevel.ERROR);
-                    return ex.Message; ;
-                }
-                else
-                {
-                    return "";
-                }
+                FileLogger.Log("接受失败:" + ex.Message, LogLevel.ERROR);
+                return ex.Message;
 
             }
 
