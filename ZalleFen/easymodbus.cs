@@ -71,11 +71,6 @@ namespace ZalleFen
             {
                 return easyModbus.ReadCoils(nAddr, nValue);
             }
-            catch (EasyModbus.Exceptions.ConnectionException e)
-            {
-                FileLogger.Log("读取线圈失败！" + e.Message, LogLevel.ERROR);
-                return null;
-            }
             catch (System.Exception e)
             {
                 FileLogger.Log("读取线圈失败！" + e.Message, LogLevel.ERROR);
